@@ -48,7 +48,7 @@ namespace program
         string lista = "";
         string nrDok = "";
 
-        string kod = "";
+        internal string kod = "";
 
         private int ilosc_stanowisk = 1;
         private InsERT.Subiekt sgt;

@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace program.Tests
+{
+    /// <summary>
+    /// Runs a test on a UI thread set up as Program.Main sets it up, and answers what the code
+    /// shows modally (message boxes, dialogs, the Sfera stand-in's windows) so that no test hangs.
+    /// Each message box's caption and text is recorded in Teksty.
+    /// </summary>
+    public static class Okna
+    {
+        public static List<string> Teksty = new List<string>();
+        static Queue<Action<Form>> odpowiedzi = new Queue<Action<Form>>();
+        static HashSet<Form> zapisane = new HashSet<Form>();
+        static Form wTrakcie;
+        static string ini = File.ReadAllText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "config.ini"));
+
+        /// <summary>The next modal windows get these answers, in order; the rest are closed.</summary>
+        public static void Odpowiedz(params Action<Form>[] kolejne)
+        {
+            foreach (Action<Form> a in kolejne) odpowiedzi.Enqueue(a);
+        }
+
+        public static Action<Form> Wynik(DialogResult wynik)
+        {
+            return f => f.DialogResult = wynik;
+        }
+
+        /// <summary>Answers the login window as the operator with the password, then clicks OK.</summary>
+        public static Action<Form> Loguj(string op, string haslo)
+        {
+            return f =>
+            {
+                logowanie l = (logowanie)f;
+                l.comboBox1.Text = op;
+                l.comboBox1.SelectedIndex = l.comboBox1.FindStringExact(op);
+                l.textBox1.Text = haslo;
+                Klik(l, "btOK");
+            };
+        }
+
+        public static void Klik(object okno, string przycisk)
+        {
+            ((Button)Pole(okno, przycisk)).PerformClick();
+        }
+
+        public static object Pole(object o, string nazwa)
+        {
+            return o.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        public static void Ustaw(object o, string nazwa, object wartosc)
+        {
+            o.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(o, wartosc);
+        }
+
+        public static object Wywolaj(object o, string metoda, params object[] argumenty)
+        {
+            MethodInfo m = o.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            try { return m.Invoke(o, argumenty.Length == 0 ? new object[m.GetParameters().Length] : argumenty); }
+            catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+        }
+
+        /// <summary>The main window after its Load: the demo message answered and logged in as the boss.</summary>
+        public static Form1 Start()
+        {
+            return Start(Loguj("Szef Adam", "szef"));
+        }
+
+        public static Form1 Start(Action<Form> logowanie)
+        {
+            Odpowiedz(Wynik(DialogResult.OK), logowanie);
+            Form1 f = new Form1();
+            f.Show();
+            return f;
+        }
+
+        public static void Uruchom(Action test)
+        {
+            Exception blad = null;
+            Thread watek = new Thread(() =>
+            {
+                CultureInfo kultura = new CultureInfo("pl-PL");
+                kultura.DateTimeFormat.ShortDatePattern = "yyyy-MM-dd";
+                Thread.CurrentThread.CurrentCulture = kultura;
+                Thread.CurrentThread.CurrentUICulture = kultura;
+                Properties.Settings.Default.Reset();
+                File.WriteAllText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "config.ini"), ini);
+                Teksty.Clear();
+                odpowiedzi.Clear();
+                System.Windows.Forms.Timer zegar = new System.Windows.Forms.Timer();
+                zegar.Interval = 20;
+                zegar.Tick += Sprawdz;
+                zegar.Start();
+                try { test(); }
+                catch (Exception e) { blad = e; }
+                zegar.Stop();
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    try { f.Close(); f.Dispose(); } catch { }
+                }
+            });
+            watek.SetApartmentState(ApartmentState.STA);
+            watek.Start();
+            if (!watek.Join(TimeSpan.FromMinutes(2))) throw new TimeoutException("test nie zakończył się");
+            if (blad != null) ExceptionDispatchInfo.Capture(blad).Throw();
+        }
+
+        static void Sprawdz(object sender, EventArgs e)
+        {
+            Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Modal && o.Visible && o != wTrakcie);
+            if (f == null) return;
+            if (zapisane.Add(f))
+            {
+                FieldInfo tekst = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                Teksty.Add(f.Text + ": " + (tekst != null ? tekst.GetValue(f) : f.Name));
+            }
+            Form poprzedni = wTrakcie;
+            wTrakcie = f;
+            try
+            {
+                if (odpowiedzi.Count > 0) odpowiedzi.Dequeue()(f);
+                else if (tekstOkna(f) != null) f.DialogResult = DialogResult.OK;
+                else f.Close();
+            }
+            finally { wTrakcie = poprzedni; }
+        }
+
+        static object tekstOkna(Form f)
+        {
+            return f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+        }
+    }
+}
