@@ -3,6 +3,8 @@ using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("program.Tests")]
+
 namespace program
 {
     static class Program

@@ -18,33 +18,33 @@ namespace program.Tests
     public static class Okna
     {
         public static List<string> Teksty = new List<string>();
-        static Queue<Action<Form>> odpowiedzi = new Queue<Action<Form>>();
+        static Queue<KeyValuePair<Type, Action<Form>>> odpowiedzi = new Queue<KeyValuePair<Type, Action<Form>>>();
+        static Type komunikat = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
         static HashSet<Form> zapisane = new HashSet<Form>();
         static Form wTrakcie;
         static string ini = File.ReadAllText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "config.ini"));
 
-        /// <summary>The next modal windows get these answers, in order; the rest are closed.</summary>
-        public static void Odpowiedz(params Action<Form>[] kolejne)
+        /// <summary>The next modal window of type T gets this answer; message boxes get OK and other windows are closed.</summary>
+        public static void Odpowiedz<T>(Action<T> odpowiedz) where T : Form
         {
-            foreach (Action<Form> a in kolejne) odpowiedzi.Enqueue(a);
+            odpowiedzi.Enqueue(new KeyValuePair<Type, Action<Form>>(typeof(T), f => odpowiedz((T)f)));
         }
 
-        public static Action<Form> Wynik(DialogResult wynik)
+        /// <summary>The next message box returns this result.</summary>
+        public static void Komunikat(DialogResult wynik)
         {
-            return f => f.DialogResult = wynik;
+            odpowiedzi.Enqueue(new KeyValuePair<Type, Action<Form>>(komunikat, f => f.DialogResult = wynik));
         }
 
         /// <summary>Answers the login window as the operator with the password, then clicks OK.</summary>
-        public static Action<Form> Loguj(string op, string haslo)
+        public static void Loguj(string op, string haslo)
         {
-            return f =>
+            Odpowiedz<logowanie>(l =>
             {
-                logowanie l = (logowanie)f;
-                l.comboBox1.Text = op;
                 l.comboBox1.SelectedIndex = l.comboBox1.FindStringExact(op);
                 l.textBox1.Text = haslo;
                 Klik(l, "btOK");
-            };
+            });
         }
 
         public static void Klik(object okno, string przycisk)
@@ -69,15 +69,10 @@ namespace program.Tests
             catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
         }
 
-        /// <summary>The main window after its Load: the demo message answered and logged in as the boss.</summary>
+        /// <summary>The main window after its Load, logged in as the boss unless the test answers the login itself.</summary>
         public static Form1 Start()
         {
-            return Start(Loguj("Szef Adam", "szef"));
-        }
-
-        public static Form1 Start(Action<Form> logowanie)
-        {
-            Odpowiedz(Wynik(DialogResult.OK), logowanie);
+            if (odpowiedzi.Count == 0) Loguj("Szef Adam", "szef");
             Form1 f = new Form1();
             f.Show();
             return f;
@@ -120,23 +115,17 @@ namespace program.Tests
             if (f == null) return;
             if (zapisane.Add(f))
             {
-                FieldInfo tekst = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                Teksty.Add(f.Text + ": " + (tekst != null ? tekst.GetValue(f) : f.Name));
+                Teksty.Add(f.Text + ": " + (f.GetType() == komunikat ? Pole(f, "msgbox_text") : f.Name));
             }
             Form poprzedni = wTrakcie;
             wTrakcie = f;
             try
             {
-                if (odpowiedzi.Count > 0) odpowiedzi.Dequeue()(f);
-                else if (tekstOkna(f) != null) f.DialogResult = DialogResult.OK;
+                if (odpowiedzi.Count > 0 && odpowiedzi.Peek().Key.IsInstanceOfType(f)) odpowiedzi.Dequeue().Value(f);
+                else if (f.GetType() == komunikat) f.DialogResult = DialogResult.OK;
                 else f.Close();
             }
             finally { wTrakcie = poprzedni; }
-        }
-
-        static object tekstOkna(Form f)
-        {
-            return f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
         }
     }
 }
