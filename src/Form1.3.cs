@@ -339,12 +339,12 @@ namespace program
                 da_dok.Fill(data2);
                 dataGridView1.DataSource = data2.Tables[0];
                 dataGridView1.Columns[0].Visible = false;
-                dataGridView1.Columns["do dokumentu"].Visible = false;
-                dataGridView1.Columns["odebrał"].Visible = false;
-                dataGridView1.Columns["netto"].DefaultCellStyle.Format = "c2";
-                dataGridView1.Columns["brutto"].DefaultCellStyle.Format = "c2";
-                dataGridView1.Columns["netto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
-                dataGridView1.Columns["brutto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
+                dataGridView1.Columns["Do dokumentu"].Visible = false;
+                dataGridView1.Columns["Odebrał"].Visible = false;
+                dataGridView1.Columns["Netto"].DefaultCellStyle.Format = "c2";
+                dataGridView1.Columns["Brutto"].DefaultCellStyle.Format = "c2";
+                dataGridView1.Columns["Netto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
+                dataGridView1.Columns["Brutto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
                 tabela_odczyt(dataGridView1);
                 dataGridView1.RowsDefaultCellStyle.Font = Properties.Settings.Default.czcionka_dokumenty;
                 wielkosc();
@@ -397,10 +397,10 @@ namespace program
                 dgvTowaryReceptura.Columns["rec_id"].Visible = false;
                 dgvTowaryReceptura.Columns["rec_twid"].Visible = false;
                 dgvTowaryReceptura.Columns["rec_twidskladnik"].Visible = false;
-                dgvTowaryReceptura.Columns["cena kartotekowa"].DefaultCellStyle.Format = "n2";
-                dgvTowaryReceptura.Columns["ilość"].DefaultCellStyle.Format = "n4";
-                dgvTowaryReceptura.Columns["cena kartotekowa"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
-                dgvTowaryReceptura.Columns["ilość"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
+                dgvTowaryReceptura.Columns["Cena kartotekowa"].DefaultCellStyle.Format = "n2";
+                dgvTowaryReceptura.Columns["Ilość"].DefaultCellStyle.Format = "n4";
+                dgvTowaryReceptura.Columns["Cena kartotekowa"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
+                dgvTowaryReceptura.Columns["Ilość"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
 
             }
             catch (Exception mmm)

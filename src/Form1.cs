@@ -324,7 +324,7 @@ namespace program
                 dgvTowaryReceptura.RowHeadersVisible = false;
                 dataGridView1.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
                 dataGridView1.Columns["Uwagi"].Visible = false;
-                dataGridView1.Columns["netto"].Visible = false;
+                dataGridView1.Columns["Netto"].Visible = false;
             }
             catch { }
         }

@@ -187,7 +187,7 @@ namespace program
                     dataGridView2.Columns["Stan Pocz."].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
                     dataGridView2.Columns["Wpłata"].DefaultCellStyle.Format = "n2";
                     dataGridView2.Columns["Wpłata"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
-                    dataGridView2.Columns["wypłata"].DefaultCellStyle.Format = "n2";
+                    dataGridView2.Columns["Wypłata"].DefaultCellStyle.Format = "n2";
                     dataGridView2.Columns["Wypłata"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
                     dataGridView2.Columns["Stan"].DefaultCellStyle.Format = "n2";
                     dataGridView2.Columns["Stan"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
