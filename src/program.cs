@@ -403,7 +403,7 @@ namespace program
         {
             // The scanned or typed code is held in kod only while the receipt window is open, then
             // cleared for the next scan.
-            if (e.KeyData.ToString() == "Return")
+            if (e.KeyData == Keys.Return)
             {
                 this.kod = this.textKOD.Text;
                 this.button1_Click_1(null, null);
