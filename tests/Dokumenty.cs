@@ -11,23 +11,7 @@ namespace program.Tests
     {
         static DataGridView G(object o, string n) { return (DataGridView)Okna.Pole(o, n); }
         static Control C(object o, string n) { return (Control)Okna.Pole(o, n); }
-        // The card and transfer picked in the settings (Mono does not match the saved "1" to an int id).
-        static Form1 Start()
-        {
-            Form1 f = Okna.Start();
-            ((ComboBox)C(f, "cbKarta")).SelectedValue = 1;
-            ((ComboBox)C(f, "cbPrzelew")).SelectedValue = 2;
-            return f;
-        }
-
         static void Klawisz(object o, string h, Keys k) { Okna.Wywolaj(o, h, null, new KeyEventArgs(k)); }
-
-        // Mono's timer does not tick again inside its own Tick, so steps that open another modal
-        // window run after the answer returns, in the document window's own loop.
-        static void Okno(Action<wzDodaj> a)
-        {
-            Okna.Odpowiedz<wzDodaj>(w => w.BeginInvoke(new Action(() => a(w))));
-        }
 
         static void Kod(wzDodaj w, string kod)
         {
@@ -86,10 +70,10 @@ namespace program.Tests
             Okna.Uruchom(() =>
             {
                 Settings.Default.UruchomPo = "01";
-                Form1 f = Start();
+                Form1 f = Okna.Start();
                 string[] pozycje = null, drugie = null;
                 string suma = null, reszta = null, ostatnia = null;
-                Okno(w =>
+                Okna.Odpowiedz<wzDodaj>(w =>
                 {
                     Kod(w, "SOK1L");
                     pozycje = Symbole(w);
@@ -98,7 +82,7 @@ namespace program.Tests
                     reszta = C(w, "lbReszta").Text;
                     Okna.Klik(w, "btZapisz");
                 });
-                Okno(w => { drugie = Symbole(w); ostatnia = C(w, "lbOstatniaReszta").Text; w.Close(); });
+                Okna.Odpowiedz<wzDodaj>(w => { drugie = Symbole(w); ostatnia = C(w, "lbOstatniaReszta").Text; w.Close(); });
                 C(f, "textKOD").Text = "5901234500012";
                 Klawisz(f, "textKOD_KeyDown", Keys.Return);
                 Assert.Equal(new[] { "WODA05", "SOK1L" }, pozycje);
@@ -119,8 +103,8 @@ namespace program.Tests
         {
             Okna.Uruchom(() =>
             {
-                Form1 f = Start();
-                Okno(w =>
+                Form1 f = Okna.Start();
+                Okna.Odpowiedz<wzDodaj>(w =>
                 {
                     Kod(w, "CHLEB");
                     Okna.Klik(w, "btZapisz");
@@ -142,10 +126,10 @@ namespace program.Tests
             Okna.Uruchom(() =>
             {
                 Settings.Default.ObslugaZamowienia = true;
-                Form1 f = Start();
+                Form1 f = Okna.Start();
                 foreach (string typ in new[] { "ZK ", "WZ " })
                 {
-                    Okno(w => { Kod(w, "MLEKO"); Okna.Klik(w, "btKlient"); Okna.Klik(w, "btZapisz"); });
+                    Okna.Odpowiedz<wzDodaj>(w => { Kod(w, "MLEKO"); Okna.Klik(w, "btKlient"); Okna.Klik(w, "btZapisz"); });
                     Klient("NOWAK");
                     if (typ == "ZK ") Klawisz(f, "Form1_KeyDown", Keys.F7);
                     else Okna.Wywolaj(f, "btWZv_Click", null, null);
@@ -153,7 +137,7 @@ namespace program.Tests
                     Assert.StartsWith(typ, nr);
                     Assert.Equal(1, Pozycji(nr));
                     string[] wczytane = null;
-                    Okno(w => { wczytane = Symbole(w); Kod(w, "BULKA"); Okna.Klik(w, "btZapisz"); });
+                    Okna.Odpowiedz<wzDodaj>(w => { wczytane = Symbole(w); Kod(w, "BULKA"); Okna.Klik(w, "btZapisz"); });
                     Wiersz(f, nr);
                     Okna.Wywolaj(f, "btEdycja_Click", null, null);
                     Assert.Equal(new[] { "MLEKO" }, wczytane);
@@ -168,10 +152,10 @@ namespace program.Tests
         {
             Okna.Uruchom(() =>
             {
-                Form1 f = Start();
+                Form1 f = Okna.Start();
                 string[] pozycje = null;
                 bool zapis = true, edycja = true;
-                Okno(w =>
+                Okna.Odpowiedz<wzDodaj>(w =>
                 {
                     pozycje = Symbole(w);
                     zapis = C(w, "btZapisz").Enabled;
@@ -190,11 +174,11 @@ namespace program.Tests
         {
             Okna.Uruchom(() =>
             {
-                Form1 f = Start();
+                Form1 f = Okna.Start();
                 f.pokazOknoKlienta();
                 Form okno = (Form)Okna.Pole(f, "wyswietlaczKlienta");
                 string pozycja = null, suma = null;
-                Okno(w =>
+                Okna.Odpowiedz<wzDodaj>(w =>
                 {
                     Kod(w, "CZEKOLADA");
                     pozycja = C(okno, "lbPozycja").Text;
@@ -216,9 +200,9 @@ namespace program.Tests
             Okna.Uruchom(() =>
             {
                 Settings.Default.KlawiatyraSystemowa = true;
-                Form1 f = Start();
+                Form1 f = Okna.Start();
                 bool otwarta = false;
-                Okno(w => { otwarta = Application.OpenForms.OfType<Klawisze>().Any(k => k.Visible); w.Close(); });
+                Okna.Odpowiedz<wzDodaj>(w => { otwarta = Application.OpenForms.OfType<Klawisze>().Any(k => k.Visible); w.Close(); });
                 Klawisz(f, "Form1_KeyDown", Keys.F1);
                 Assert.True(otwarta);
                 Assert.Empty(Application.OpenForms.OfType<Klawisze>());
@@ -230,7 +214,7 @@ namespace program.Tests
         {
             Okna.Uruchom(() =>
             {
-                Start();
+                Okna.Start();
                 string s = (DateTime.Now.Ticks / 1000 % 1000000000).ToString("D9");
                 string sym = "K" + s, nip = "9" + s.Substring(0, 2) + "-" + s.Substring(2, 3) + "-" + s.Substring(5, 2) + "-" + s.Substring(7);
                 Klienci k = new Klienci();
@@ -251,9 +235,9 @@ namespace program.Tests
         {
             Okna.Uruchom(() =>
             {
-                Form1 f = Start();
+                Form1 f = Okna.Start();
                 int n = Okna.Teksty.Count;
-                Okno(w =>
+                Okna.Odpowiedz<wzDodaj>(w =>
                 {
                     Okna.Klik(w, "btZapisz");
                     Kod(w, "WODA05");

@@ -21,7 +21,7 @@ namespace program.Tests
         static Queue<KeyValuePair<Type, Action<Form>>> odpowiedzi = new Queue<KeyValuePair<Type, Action<Form>>>();
         static Type komunikat = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
         static HashSet<Form> zapisane = new HashSet<Form>();
-        static Form wTrakcie;
+        static HashSet<Form> zajete = new HashSet<Form>();
         static string ini = File.ReadAllText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "config.ini"));
 
         /// <summary>The next modal window of type T gets this answer; message boxes get OK and other windows are closed.</summary>
@@ -88,6 +88,8 @@ namespace program.Tests
                 Thread.CurrentThread.CurrentCulture = kultura;
                 Thread.CurrentThread.CurrentUICulture = kultura;
                 Properties.Settings.Default.Reset();
+                Properties.Settings.Default.kartaID = "1";
+                Properties.Settings.Default.PrzelewID = "2";
                 File.WriteAllText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "config.ini"), ini);
                 Teksty.Clear();
                 odpowiedzi.Clear();
@@ -111,21 +113,21 @@ namespace program.Tests
 
         static void Sprawdz(object sender, EventArgs e)
         {
-            Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Modal && o.Visible && o != wTrakcie);
+            Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Modal && o.Visible && !zajete.Contains(o));
             if (f == null) return;
             if (zapisane.Add(f))
             {
                 Teksty.Add(f.Text + ": " + (f.GetType() == komunikat ? Pole(f, "msgbox_text") : f.Name));
             }
-            Form poprzedni = wTrakcie;
-            wTrakcie = f;
-            try
+            Action<Form> odpowiedz = f.GetType() == komunikat ? (Action<Form>)(o => o.DialogResult = DialogResult.OK) : o => o.Close();
+            if (odpowiedzi.Count > 0 && odpowiedzi.Peek().Key.IsInstanceOfType(f)) odpowiedz = odpowiedzi.Dequeue().Value;
+            // The answer runs outside the timer's Tick, so that the windows it opens are answered too.
+            zajete.Add(f);
+            f.BeginInvoke((MethodInvoker)(() =>
             {
-                if (odpowiedzi.Count > 0 && odpowiedzi.Peek().Key.IsInstanceOfType(f)) odpowiedzi.Dequeue().Value(f);
-                else if (f.GetType() == komunikat) f.DialogResult = DialogResult.OK;
-                else f.Close();
-            }
-            finally { wTrakcie = poprzedni; }
+                try { odpowiedz(f); }
+                finally { zajete.Remove(f); }
+            }));
         }
     }
 }
