@@ -339,12 +339,12 @@ namespace program
                 da_dok.Fill(data2);
                 dataGridView1.DataSource = data2.Tables[0];
                 dataGridView1.Columns[0].Visible = false;
-                dataGridView1.Columns["do dokumentu"].Visible = false;
-                dataGridView1.Columns["odebrał"].Visible = false;
-                dataGridView1.Columns["netto"].DefaultCellStyle.Format = "c2";
-                dataGridView1.Columns["brutto"].DefaultCellStyle.Format = "c2";
-                dataGridView1.Columns["netto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
-                dataGridView1.Columns["brutto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
+                dataGridView1.Columns["Do dokumentu"].Visible = false;
+                dataGridView1.Columns["Odebrał"].Visible = false;
+                dataGridView1.Columns["Netto"].DefaultCellStyle.Format = "c2";
+                dataGridView1.Columns["Brutto"].DefaultCellStyle.Format = "c2";
+                dataGridView1.Columns["Netto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
+                dataGridView1.Columns["Brutto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
                 tabela_odczyt(dataGridView1);
                 dataGridView1.RowsDefaultCellStyle.Font = Properties.Settings.Default.czcionka_dokumenty;
                 wielkosc();
@@ -575,11 +575,11 @@ namespace program
                     row.DefaultCellStyle.BackColor = Color.GhostWhite;
                 }
                 i++;
-                if (row.Cells["nr dokumentu"].Value.ToString().Contains("ZK "))
+                if (row.Cells["Nr Dokumentu"].Value.ToString().Contains("ZK "))
                 {
                     row.DefaultCellStyle.BackColor = zk;
                 }
-                if (row.Cells["nr dokumentu"].Value.ToString().Contains("WZ "))
+                if (row.Cells["Nr Dokumentu"].Value.ToString().Contains("WZ "))
                 {
                     row.DefaultCellStyle.BackColor = wz;
                 }
