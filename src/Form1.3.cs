@@ -575,11 +575,11 @@ namespace program
                     row.DefaultCellStyle.BackColor = Color.GhostWhite;
                 }
                 i++;
-                if (row.Cells["Nr Dokumentu"].Value.ToString().Contains("ZK "))
+                if (row.Cells["nr dokumentu"].Value.ToString().Contains("ZK "))
                 {
                     row.DefaultCellStyle.BackColor = zk;
                 }
-                if (row.Cells["Nr Dokumentu"].Value.ToString().Contains("WZ "))
+                if (row.Cells["nr dokumentu"].Value.ToString().Contains("WZ "))
                 {
                     row.DefaultCellStyle.BackColor = wz;
                 }

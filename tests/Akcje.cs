@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using program.Properties;
 using Xunit;
@@ -15,21 +14,7 @@ namespace program.Tests
         static DataGridView G(object o, string n = "dataGridView1") { return (DataGridView)Okna.Pole(o, n); }
         static IEnumerable<DataGridViewRow> W(DataGridView g) { return g.Rows.Cast<DataGridViewRow>(); }
         static void Haslo(string h) { Odp<Blokada>(b => { ((TextBox)Okna.Pole(b, "textHaslo")).Text = h; Okna.Klik(b, "btOK"); }); }
-        static List<Form> okna = new List<Form>();
-
-        // answered dialogs are disposed while Form1 lives: Mono's finalizer of an owned form crashes the process
-        static void Test(Action t) { Okna.Uruchom(() => { try { t(); } finally { foreach (Form o in okna) o.Dispose(); okna.Clear(); } }); }
-        static void Odp<T>(Action<T> a) where T : Form { Okna.Odpowiedz<T>(o => { okna.Add(o); Glebiej(() => a(o)); }); }
-
-        // Mono does not fire a Timer again while its Tick runs, so windows opened inside an answer get their own timer
-        static void Glebiej(Action a)
-        {
-            Timer z = new Timer { Interval = 20 };
-            MethodInfo m = typeof(Okna).GetMethod("Sprawdz", BindingFlags.NonPublic | BindingFlags.Static);
-            z.Tick += (s, e) => m.Invoke(null, new[] { s, e });
-            z.Start();
-            try { a(); } finally { z.Dispose(); }
-        }
+        static void Odp<T>(Action<T> a) where T : Form { Okna.Odpowiedz<T>(a); }
 
         static List<string> Sfera() { return Okna.Teksty.Where(t => t.StartsWith("Sfera: ")).Select(t => t.Substring(7)).ToList(); }
 
@@ -58,7 +43,7 @@ namespace program.Tests
         [Fact]
         public void F5_drukuje_paragon_na_drukarce_fiskalnej_z_ustawien()
         {
-            Test(() =>
+            Okna.Uruchom(() =>
             {
                 Settings.Default.FiskalnaID = "2";
                 Form1 f = Okna.Start();
@@ -71,7 +56,7 @@ namespace program.Tests
         [Fact]
         public void F4_po_hasle_kierownika_otwiera_dokument_w_Subiekcie()
         {
-            Test(() =>
+            Okna.Uruchom(() =>
             {
                 Settings.Default.Haslo_kierownika = "k1";
                 Form1 f = Okna.Start();
@@ -85,7 +70,7 @@ namespace program.Tests
         [Fact]
         public void Faktura_z_listy_FS_otwiera_sie_w_Subiekcie_i_daje_korekte()
         {
-            Test(() =>
+            Okna.Uruchom(() =>
             {
                 Form1 f = Okna.Start();
                 H(f, "listaFaktur_LinkClicked");
@@ -99,7 +84,7 @@ namespace program.Tests
         [Fact]
         public void Faktury_detaliczne_i_zwroty_bez_blokady_i_z_haslem_malego_kierownika()
         {
-            Test(() =>
+            Okna.Uruchom(() =>
             {
                 string[] przyciski = { "button9_Click", "button10_Click", "button8_Click", "button11_Click" };
                 string[] okna = { "FSd na podstawie " + Rok("PA 1") + ", do zapłaty 8,50", "FSd (nowy)", "ZW (nowy)", "ZWn (nowy)" };
@@ -122,7 +107,7 @@ namespace program.Tests
         [Fact]
         public void Blokada_zle_haslo_nic_nie_otwiera_a_male_tylko_faktury_detaliczne_i_zwroty()
         {
-            Test(() =>
+            Okna.Uruchom(() =>
             {
                 Settings.Default.Haslo_kierownika = "k1";
                 Settings.Default.Haslo_kieronika_maly = "m1";
@@ -146,7 +131,7 @@ namespace program.Tests
         [Fact]
         public void Ctrl_F5_otwiera_szuflade_przez_sesje_Sfery()
         {
-            Test(() =>
+            Okna.Uruchom(() =>
             {
                 Form1 f = Okna.Start();
                 Okna.Teksty.Clear();
@@ -162,7 +147,7 @@ namespace program.Tests
         [Fact]
         public void Okno_magazynu_szuka_towaru_i_pokazuje_stany()
         {
-            Test(() =>
+            Okna.Uruchom(() =>
             {
                 Form1 f = Okna.Start();
                 List<string> wiersze = null;
@@ -182,7 +167,7 @@ namespace program.Tests
         [Fact]
         public void Karty_rabatowe_dodaj_zmien_usun_i_powtorzony_numer()
         {
-            Test(() =>
+            Okna.Uruchom(() =>
             {
                 Settings.Default.Haslo_kierownika = "k1";
                 Form1 f = Okna.Start();
@@ -210,7 +195,7 @@ namespace program.Tests
         [Fact]
         public void Kierownik_zapisuje_kurs_euro_a_odrzuca_nie_liczbe()
         {
-            Test(() =>
+            Okna.Uruchom(() =>
             {
                 Settings.Default.Haslo_kierownika = "k1";
                 Form1 f = Okna.Start();
@@ -234,7 +219,7 @@ namespace program.Tests
         [Fact]
         public void Raport_kasowy_za_okres_wpisy_stany_wydruk_oraz_KP_i_KW()
         {
-            Test(() =>
+            Okna.Uruchom(() =>
             {
                 Form1 f = Okna.Start();
                 DateTime d = new DateTime(2001, 2, 3);
@@ -274,7 +259,7 @@ namespace program.Tests
         [Fact]
         public void Receptura_uslugi_skladnik_dodany_zmieniony_usuniety_i_karta_uslugi()
         {
-            Test(() =>
+            Okna.Uruchom(() =>
             {
                 Form1 f = Okna.Start();
                 ((TabControl)Okna.Pole(f, "tabControl1")).SelectedTab = (TabPage)Okna.Pole(f, "tabPage4");
@@ -307,7 +292,7 @@ namespace program.Tests
         [Fact]
         public void Rozliczenie_produkcji_wystawia_RW_na_skladniki_sprzedanych_uslug()
         {
-            Test(() =>
+            Okna.Uruchom(() =>
             {
                 Form1 f = Okna.Start();
                 DateTime d = new DateTime(2002, 3, 4);

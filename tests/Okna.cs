@@ -87,6 +87,8 @@ namespace program.Tests
                 kultura.DateTimeFormat.ShortDatePattern = "yyyy-MM-dd";
                 Thread.CurrentThread.CurrentCulture = kultura;
                 Thread.CurrentThread.CurrentUICulture = kultura;
+                // Reset restores the defaults only once the settings have been read in this process.
+                Properties.Settings.Default.cena.ToString();
                 Properties.Settings.Default.Reset();
                 Properties.Settings.Default.kartaID = "1";
                 Properties.Settings.Default.PrzelewID = "2";
@@ -100,6 +102,9 @@ namespace program.Tests
                 try { test(); }
                 catch (Exception e) { blad = e; }
                 zegar.Stop();
+                // Dialogs are disposed here: Mono's finalizer of an undisposed dialog can crash the process.
+                foreach (Form f in zapisane) f.Dispose();
+                zapisane.Clear();
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
                     try { f.Close(); f.Dispose(); } catch { }

@@ -72,8 +72,8 @@ namespace program.Tests
                 P<NumericUpDown>(f, "numericUpDown1").Value = 12;
                 P<CheckBox>(f, "chUkryj").Checked = true;
                 f.cbCena.SelectedValue = "tc_cenabrutto2";
-                f.cbFiskalna.SelectedValue = 2;
-                f.cbCecha.SelectedValue = 2;
+                f.cbFiskalna.SelectedValue = "2";
+                f.cbCecha.SelectedValue = "2";
                 W(f, "buttonZapisz_Click_1");
                 string ini = File.ReadAllText(Ini);
                 Assert.Contains("dnizamo=12", ini);
@@ -164,8 +164,8 @@ namespace program.Tests
                 Assert.Equal(ColorTranslator.FromHtml("#99FF66"), Kolor(f, "ZK 1"));
                 Assert.Equal(ColorTranslator.FromHtml("#ff9966"), Kolor(f, "WZ 1"));
                 W(f, "listaFaktur_LinkClicked");
-                Assert.All(Nr(f, "Nr Zamówienia"), d => Assert.StartsWith("FS ", d));
-                Jest(Nr(f, "Nr Zamówienia"), "FS 1", "");
+                Assert.All(Nr(f, "Nr Dokumentu"), d => Assert.StartsWith("FS ", d));
+                Jest(Nr(f, "Nr Dokumentu"), "FS 1", "");
                 W(f, "linkLabel2_LinkClicked");
                 var szukaj = P<TextBox>(f, "textSzukaj");
                 szukaj.Text = "Kowalski";
@@ -225,23 +225,16 @@ namespace program.Tests
             Okna.Uruchom(() =>
             {
                 bool otwarte = false;
-                logowanie okno = null;
                 Okna.Odpowiedz<logowanie>(l =>
                 {
-                    okno = l;
                     l.comboBox1.SelectedIndex = l.comboBox1.FindStringExact("Szef Adam");
                     l.textBox1.Text = "zle";
-                    // clicked after the answer returns, so that the harness can answer the error message
-                    l.BeginInvoke((Action)(() =>
-                    {
-                        Okna.Klik(l, "btOK");
-                        otwarte = l.Visible;
-                        Okna.Klik(l, "btAnuluj");
-                    }));
+                    Okna.Klik(l, "btOK");
+                    otwarte = l.Visible;
+                    Okna.Klik(l, "btAnuluj");
                 });
                 Form1 f = Okna.Start();
                 Assert.Contains(": Błędne hasło operatora \"Szef Adam\".", Okna.Teksty);
-                okno.Dispose();
                 Assert.True(otwarte);
                 var t = P<TabControl>(f, "tabControl1").TabPages;
                 Assert.False(t.Contains(P<TabPage>(f, "tabPage1")) || t.Contains(P<TabPage>(f, "tabPage4")));
