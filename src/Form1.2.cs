@@ -35,7 +35,7 @@ namespace program
 
 
                 txtserver1.Text = ini.Read("SerwerSql", "server1");
-                if (ini.Read("SerwerSql", "Autoryzacja") == "true")
+                if (ini.Read("SerwerSql", "Autoryzacja") == "True")
                 {
 
                     checkBox1.Checked = true;
@@ -51,7 +51,7 @@ namespace program
                     txtlogin.Text = ini.Read("poczta", "login");
                     txtemail.Text = ini.Read("poczta", "email");
 
-                    if (ini.Read("poczta", "autoryzacja2") == "true")
+                    if (ini.Read("poczta", "autoryzacja2") == "True")
                     {
 
                         checkedwymaga.Checked = true;
@@ -63,7 +63,7 @@ namespace program
                     txthaslo.Text = ini.Read("poczta", "hasloemail");
                     txtport.Text = ini.Read("poczta", "port");
 
-                    if (ini.Read("poczta", "autoryzacja3") == "true")
+                    if (ini.Read("poczta", "autoryzacja3") == "True")
                     {
 
                         checkssl.Checked = true;
@@ -75,7 +75,7 @@ namespace program
 
                 
 
-                if (ini.Read("SerwerSql", "UH") == "true")
+                if (ini.Read("SerwerSql", "UH") == "True")
                 {
 
                     chUkryj.Checked = true;

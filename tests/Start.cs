@@ -19,6 +19,8 @@ namespace program.Tests
                 runner.OnTestPassed = t => { dobre++; Console.WriteLine("PASS " + t.TestDisplayName); };
                 runner.OnTestFailed = t => { zle++; Console.WriteLine("FAIL " + t.TestDisplayName + "\n" + t.ExceptionMessage + "\n" + t.ExceptionStackTrace); };
                 runner.OnExecutionComplete = t => koniec.Set();
+                string filtr = Environment.GetEnvironmentVariable("TEST");
+                if (filtr != null) runner.TestCaseFilter = t => t.DisplayName.Contains(filtr);
                 runner.Start(parallel: false);
                 koniec.WaitOne();
                 while (runner.Status != AssemblyRunnerStatus.Idle) Thread.Sleep(50);

@@ -80,6 +80,7 @@ namespace program.Tests
                 Assert.Contains("UH=True", ini);
                 Assert.Equal("tc_cenabrutto2|2|2", Settings.Default.cena + "|" + Settings.Default.FiskalnaID + "|" + Settings.Default.cecha);
                 Assert.Contains("Ustawienia serwera: wybrano serwer: " + f.txtserver1.Text + " baza subiekt_demo", Okna.Teksty);
+                Assert.True(P<CheckBox>(Okna.Start(), "chUkryj").Checked);
             });
         }
 
