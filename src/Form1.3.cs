@@ -370,12 +370,12 @@ namespace program
                 dgvtowaryR.DataSource = datatowr.Tables[0];
                 dgvtowaryR.Columns["tw_id"].Visible = false;
                 dgvtowaryR.Columns["tw_rodzaj"].Visible = false;
-                dgvtowaryR.Columns["stan"].DefaultCellStyle.Format = "n4";
-                dgvtowaryR.Columns["netto"].DefaultCellStyle.Format = "n2";
-                dgvtowaryR.Columns["brutto"].DefaultCellStyle.Format = "n2";
-                dgvtowaryR.Columns["stan"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
-                dgvtowaryR.Columns["netto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
-                dgvtowaryR.Columns["brutto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
+                dgvtowaryR.Columns["Stan"].DefaultCellStyle.Format = "n4";
+                dgvtowaryR.Columns["Netto"].DefaultCellStyle.Format = "n2";
+                dgvtowaryR.Columns["Brutto"].DefaultCellStyle.Format = "n2";
+                dgvtowaryR.Columns["Stan"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
+                dgvtowaryR.Columns["Netto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
+                dgvtowaryR.Columns["Brutto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
             }
             catch (Exception)
             {
