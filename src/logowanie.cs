@@ -12,7 +12,7 @@ namespace program
         public string polacz = "";
         public string demo = "";
         /// <summary>
-        /// "tak" only after Sfera accepted the operator and password.
+        /// "tak" only after the ERP's API accepted the operator and password.
         /// </summary>
         public string logowanie1 = "";
 

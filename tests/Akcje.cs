@@ -16,7 +16,7 @@ namespace program.Tests
         static void Haslo(string h) { Odp<Blokada>(b => { ((TextBox)Okna.Pole(b, "textHaslo")).Text = h; Okna.Klik(b, "btOK"); }); }
         static void Odp<T>(Action<T> a) where T : Form { Okna.Odpowiedz<T>(a); }
 
-        static List<string> Sfera() { return Okna.Teksty.Where(t => t.StartsWith("Sfera: ")).Select(t => t.Substring(7)).ToList(); }
+        static List<string> OknaERP() { return Okna.Teksty.Where(t => t.StartsWith("ERP: ")).Select(t => t.Substring(5)).ToList(); }
 
         static void H(object o, string m, KeyEventArgs k = null) { Okna.Wywolaj(o, m, null, k); }
         static string T(object v) { return v is string ? (string)v : Convert.ToDecimal(v).ToString("0.00"); }
@@ -49,12 +49,12 @@ namespace program.Tests
                 Form1 f = Okna.Start();
                 Klik(G(f), "Nr Dokumentu", Rok("PA 1"), f);
                 H(f, "Form1_KeyDown", new KeyEventArgs(Keys.F5));
-                Assert.Equal(new[] { "Drukuj " + Rok("PA 1") + " na drukarce fiskalnej 2" }, Sfera());
+                Assert.Equal(new[] { "Drukuj " + Rok("PA 1") + " na drukarce fiskalnej 2" }, OknaERP());
             });
         }
 
         [Fact]
-        public void F4_po_hasle_kierownika_otwiera_dokument_w_Subiekcie()
+        public void F4_po_hasle_kierownika_otwiera_dokument_w_systemie_ERP()
         {
             Okna.Uruchom(() =>
             {
@@ -63,12 +63,12 @@ namespace program.Tests
                 Klik(G(f), "Nr Dokumentu", Rok("PA 1"), f);
                 Haslo("k1");
                 H(f, "Form1_KeyDown", new KeyEventArgs(Keys.F4));
-                Assert.Equal(new[] { Rok("PA 1") + ", do zapłaty 8,50" }, Sfera());
+                Assert.Equal(new[] { Rok("PA 1") + ", do zapłaty 8,50" }, OknaERP());
             });
         }
 
         [Fact]
-        public void Faktura_z_listy_FS_otwiera_sie_w_Subiekcie_i_daje_korekte()
+        public void Faktura_z_listy_FS_otwiera_sie_w_systemie_ERP_i_daje_korekte()
         {
             Okna.Uruchom(() =>
             {
@@ -77,7 +77,7 @@ namespace program.Tests
                 Klik(G(f), "Nr Dokumentu", Rok("FS 1"), f);
                 H(f, "btFAF3_Click");
                 H(f, "btKFS_Click");
-                Assert.Equal(new[] { Rok("FS 1") + ", do zapłaty 93,00", "KFS na podstawie " + Rok("FS 1") + ", do zapłaty 93,00, gotówka 93,00" }, Sfera());
+                Assert.Equal(new[] { Rok("FS 1") + ", do zapłaty 93,00", "KFS na podstawie " + Rok("FS 1") + ", do zapłaty 93,00, gotówka 93,00" }, OknaERP());
             });
         }
 
@@ -91,7 +91,7 @@ namespace program.Tests
                 Form1 f = Okna.Start();
                 Klik(G(f), "Nr Dokumentu", Rok("PA 1"), f);
                 foreach (string p in przyciski) H(f, p);
-                Assert.Equal(okna, Sfera());
+                Assert.Equal(okna, OknaERP());
                 Assert.DoesNotContain("Blokada: Blokada", Okna.Teksty);
 
                 Settings.Default.FakturyDetaliczneKierownik = Settings.Default.ZwrotyKierownik = true;
@@ -99,7 +99,7 @@ namespace program.Tests
                 Okna.Teksty.Clear();
                 Klik(G(f), "Nr Dokumentu", Rok("PA 1"), f);
                 foreach (string p in przyciski) { Haslo("m1"); H(f, p); }
-                Assert.Equal(okna, Sfera());
+                Assert.Equal(okna, OknaERP());
                 Assert.Equal(4, Okna.Teksty.Count(t => t == "Blokada: Blokada"));
             });
         }
@@ -129,7 +129,7 @@ namespace program.Tests
         }
 
         [Fact]
-        public void Ctrl_F5_otwiera_szuflade_przez_sesje_Sfery()
+        public void Ctrl_F5_otwiera_szuflade_przez_sesje_API_ERP()
         {
             Okna.Uruchom(() =>
             {
@@ -252,7 +252,7 @@ namespace program.Tests
                 Assert.Equal(new[] { "Kasa główna 0,00 123,45 23,40 100,05" }, stan);
                 Assert.Contains("<td align='LEFT' valign='middle'>Wypłata testu</td>", html);
                 Assert.Contains("<td align='RIGHT' valign='middle'>" + komorka + "</td>", html);
-                Assert.Equal(new[] { "KP, kasa KASA1 Kasa główna", "KW, kasa KASA1 Kasa główna" }, Sfera());
+                Assert.Equal(new[] { "KP, kasa KASA1 Kasa główna", "KW, kasa KASA1 Kasa główna" }, OknaERP());
             });
         }
 
@@ -285,7 +285,7 @@ namespace program.Tests
                 Assert.DoesNotContain("MLEKO", skladniki());
                 H(f, "liUsługaPopraw_LinkClicked");
                 H(f, "liUslugaDodaj_LinkClicked");
-                Assert.Equal(new[] { "Towar KAWAMLEKO Kawa z mlekiem", "Usługa (nowa)" }, Sfera());
+                Assert.Equal(new[] { "Towar KAWAMLEKO Kawa z mlekiem", "Usługa (nowa)" }, OknaERP());
             });
         }
 

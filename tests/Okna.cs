@@ -12,7 +12,7 @@ namespace program.Tests
 {
     /// <summary>
     /// Runs a test on a UI thread set up as Program.Main sets it up, and answers what the code
-    /// shows modally (message boxes, dialogs, the Sfera stand-in's windows) so that no test hangs.
+    /// shows modally (message boxes, dialogs, the ERP API stand-in's windows) so that no test hangs.
     /// Each message box's caption and text is recorded in Teksty.
     /// </summary>
     public static class Okna

@@ -17,7 +17,7 @@ namespace program.Tests
 
         static object Sql(string q, params object[] p)
         {
-            using (var c = new SqlConnection("User ID=sa;Password=;Data Source=" + new INIFile(Ini).Read("SerwerSql", "server1") + ";Initial Catalog=subiekt_demo"))
+            using (var c = new SqlConnection("User ID=sa;Password=;Data Source=" + new INIFile(Ini).Read("SerwerSql", "server1") + ";Initial Catalog=demo"))
             {
                 var k = new SqlCommand(q, c);
                 for (int i = 0; i < p.Length; i++) k.Parameters.AddWithValue("@p" + i, p[i]);
@@ -79,7 +79,7 @@ namespace program.Tests
                 Assert.Contains("dnizamo=12", ini);
                 Assert.Contains("UH=True", ini);
                 Assert.Equal("tc_cenabrutto2|2|2", Settings.Default.cena + "|" + Settings.Default.FiskalnaID + "|" + Settings.Default.cecha);
-                Assert.Contains("Ustawienia serwera: wybrano serwer: " + f.txtserver1.Text + " baza subiekt_demo", Okna.Teksty);
+                Assert.Contains("Ustawienia serwera: wybrano serwer: " + f.txtserver1.Text + " baza demo", Okna.Teksty);
                 Assert.True(P<CheckBox>(Okna.Start(), "chUkryj").Checked);
             });
         }

@@ -1,4 +1,4 @@
-// Stands in for the Sfera API (namespace InsERT) of the host ERP program, which is not rebuilt here:
+// Stands in for the API (namespace InsERT) of the host ERP program, which is not rebuilt here:
 // the login object GT, which opens the database connection and checks the operator.
 using System;
 using System.Data.SqlClient;

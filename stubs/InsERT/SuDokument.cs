@@ -1,4 +1,4 @@
-// Stands in for the Sfera API (namespace InsERT) of the host ERP program, which is not rebuilt here:
+// Stands in for the API (namespace InsERT) of the host ERP program, which is not rebuilt here:
 // sales and warehouse documents with their positions, kept in dok__Dokument and dok_Pozycja.
 using System;
 using System.Collections.Generic;
@@ -164,12 +164,12 @@ namespace InsERT
             if (PlatnoscGotowkaKwota != 0) s += ", gotówka " + PlatnoscGotowkaKwota.ToString("n2");
             if (PlatnoscKartaKwota != 0) s += ", karta " + PlatnoscKartaKwota.ToString("n2");
             if (PlatnoscKredytKwota != 0) s += ", kredyt " + PlatnoscKredytKwota.ToString("n2");
-            MessageBox.Show(s, "Sfera");
+            MessageBox.Show(s, "ERP");
         }
 
         public void Drukuj(bool zUstawieniami)
         {
-            MessageBox.Show("Drukuj " + Nazwa() + (DrukarkaFiskalnaId == null ? " na drukarce domyślnej" : " na drukarce fiskalnej " + DrukarkaFiskalnaId), "Sfera");
+            MessageBox.Show("Drukuj " + Nazwa() + (DrukarkaFiskalnaId == null ? " na drukarce domyślnej" : " na drukarce fiskalnej " + DrukarkaFiskalnaId), "ERP");
         }
 
         public void Usun(bool pytaj)

@@ -1,4 +1,4 @@
-// Stands in for the Sfera API (namespace InsERT) of the host ERP program, which is not rebuilt here:
+// Stands in for the API (namespace InsERT) of the host ERP program, which is not rebuilt here:
 // the running instance, its window, cash documents, goods cards and customers.
 using System;
 using System.Data;
@@ -88,7 +88,7 @@ namespace InsERT
     {
         private string opis;
         internal FinDokument(string opis) { this.opis = opis; }
-        public void Wyswietl(bool modalnie) { MessageBox.Show(opis, "Sfera"); }
+        public void Wyswietl(bool modalnie) { MessageBox.Show(opis, "ERP"); }
     }
 
     public class TowaryManager
@@ -110,7 +110,7 @@ namespace InsERT
     {
         private string opis;
         internal Towar(string opis) { this.opis = opis; }
-        public void Wyswietl(bool modalnie) { MessageBox.Show(opis, "Sfera"); }
+        public void Wyswietl(bool modalnie) { MessageBox.Show(opis, "ERP"); }
         public void Zamknij() { }
     }
 

@@ -1,4 +1,4 @@
--- Stands in for the SQL Server database of Subiekt GT: the demo company, in PostgreSQL.
+-- Stands in for the SQL Server database of the ERP: the demo company, in PostgreSQL.
 -- Bit flags are integers, so that T-SQL's =0 and <>1 compare as they do on the server.
 
 create table sl_Magazyn (mag_Id int primary key, mag_Symbol varchar(20), mag_Nazwa varchar(100));
@@ -39,7 +39,7 @@ insert into adr__Ewid (adr_Id, adr_IdObiektu, adr_TypAdresu, adr_NazwaPelna, adr
 
 insert into sl_Magazyn values (1, 'MAG', 'Magazyn główny'), (2, 'SKLEP2', 'Sklep nr 2');
 insert into dks_Kasa values (1, 'KASA1', 'Kasa główna'), (2, 'KASA2', 'Kasa sklep nr 2');
--- uz_Haslo: the operator's password for the Sfera stand-in.
+-- uz_Haslo: the operator's password for the ERP API's stand-in.
 insert into pd_Uzytkownik values
   (1, 'Szef', 'Adam', 1, 1, 1, 'szef'),
   (2, 'Kasjer', 'Ewa', 1, 2, 1, 'kasa'),
