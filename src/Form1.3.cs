@@ -325,7 +325,7 @@ namespace program
 
                if (lista == "FS")
                 {
-                   sql = "SELECT  a.dok_id,  '' as ST, a.dok_DataWyst as [Data wystawienia], a.dok_NrPelny [Nr Dokumentu],'' as [ ],'' as [  ], a.dok_WartNetto [Netto], a.dok_wartbrutto [Brutto], a.dok_Uwagi [Uwagi], a.dok_Odebral [Odebrał] FROM dok__Dokument a where a.dok_typ=2  and a.dok_DataWyst >= '" + DateTime.Today.AddDays((double)numericUpDown1.Value * -1).ToShortDateString() + "' and dok_magid = " + comboBox2.SelectedValue + "" + nrDok + " order by a.dok_nr desc";
+                   sql = "SELECT  a.dok_id,  '' as ST, a.dok_DataWyst as [Data wystawienia], a.dok_NrPelny [Nr Dokumentu],'' as [ ],'' as [Do dokumentu], a.dok_WartNetto [Netto], a.dok_wartbrutto [Brutto], a.dok_Uwagi [Uwagi], a.dok_Odebral [Odebrał] FROM dok__Dokument a left join adr_historia on adrh_id=dok_OdbiorcaAdreshId where a.dok_typ=2  and a.dok_DataWyst >= '" + DateTime.Today.AddDays((double)numericUpDown1.Value * -1).ToShortDateString() + "' and dok_magid = " + comboBox2.SelectedValue + "" + nrDok + " order by a.dok_nr desc";
                 }
 
                 SqlDataAdapter da_dok = new SqlDataAdapter(sql, conn);

@@ -167,8 +167,15 @@ namespace program.Tests
                 W(f, "listaFaktur_LinkClicked");
                 Assert.All(Nr(f, "Nr Dokumentu"), d => Assert.StartsWith("FS ", d));
                 Jest(Nr(f, "Nr Dokumentu"), "FS 1", "");
-                W(f, "linkLabel2_LinkClicked");
+                Assert.Equal("c2", P<DataGridView>(f, "dataGridView1").Columns["Brutto"].DefaultCellStyle.Format);
                 var szukaj = P<TextBox>(f, "textSzukaj");
+                foreach (string s in new[] { "zzz", "Hurtownia", "93,00" })
+                {
+                    szukaj.Text = s;
+                    W(f, "btSzukaj_Click");
+                    Assert.Equal(s != "zzz", Nr(f).Contains("FS 1/" + Rok));
+                }
+                W(f, "linkLabel2_LinkClicked");
                 szukaj.Text = "Kowalski";
                 W(f, "btSzukaj_Click");
                 Assert.All(Wiersze(f), r => Assert.Contains("Kowalski", r.Cells["Nazwa"].Value.ToString()));
