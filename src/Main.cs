@@ -22,6 +22,9 @@ namespace program
             Thread.CurrentThread.CurrentUICulture = kultura;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // As WinForms does by default on Windows, an exception in an event is shown and the program goes on.
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+            Application.ThreadException += (nadawca, zdarzenie) => MessageBox.Show(zdarzenie.Exception.Message, "Błąd");
             Application.Run(new Form1());
         }
     }
