@@ -19,6 +19,12 @@ namespace program.Tests
             Klawisz(w, "textKod_KeyDown", Keys.Return);
         }
 
+        static void Ilosc(wzDodaj w, int wiersz, string ilosc)
+        {
+            G(w, "dgvPozycje").Rows[wiersz].Cells["Ilosc"].Value = ilosc;
+            Okna.Wywolaj(w, "dgvPozycje_CellEndEdit", null, new DataGridViewCellEventArgs(3, wiersz));
+        }
+
         static string[] Symbole(wzDodaj w)
         {
             return G(w, "dgvPozycje").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symbol"].Value.ToString()).ToArray();
@@ -202,10 +208,68 @@ namespace program.Tests
                 Settings.Default.KlawiatyraSystemowa = true;
                 Form1 f = Okna.Start();
                 bool otwarta = false;
-                Okna.Odpowiedz<wzDodaj>(w => { otwarta = Application.OpenForms.OfType<Klawisze>().Any(k => k.Visible); w.Close(); });
+                Okna.Odpowiedz<wzDodaj>(w => { otwarta = Application.OpenForms.OfType<Klawisze>().Any(k => k.Visible && Screen.FromControl(k).WorkingArea.Contains(k.Bounds)); w.Close(); });
                 Klawisz(f, "Form1_KeyDown", Keys.F1);
                 Assert.True(otwarta);
                 Assert.Empty(Application.OpenForms.OfType<Klawisze>());
+            });
+        }
+
+        // Each row's value is in grosze (Sok 2,5 x 5,99 = 14,98), so are the cash part (23,49) and the change (6,51).
+        [Fact]
+        public void Wartosci_wierszy_zaokraglone_do_groszy_w_sumie_reszcie_i_gotowce()
+        {
+            Okna.Uruchom(() =>
+            {
+                Form1 f = Okna.Start();
+                string suma = null, reszta = null;
+                Okna.Odpowiedz<wzDodaj>(w =>
+                {
+                    Kod(w, "WODA05");
+                    Kod(w, "SOK1L");
+                    Kod(w, "CHLEB");
+                    Ilosc(w, 0, "3");
+                    Ilosc(w, 1, "2,5");
+                    Ilosc(w, 2, "2");
+                    C(w, "textKarta").Text = "5";
+                    C(w, "textPrzelew").Text = "1,49";
+                    C(w, "textGotowka").Text = "30";
+                    suma = C(w, "lbSuma").Text;
+                    reszta = C(w, "lbReszta").Text;
+                    Okna.Klik(w, "btZapisz");
+                });
+                Klawisz(f, "Form1_KeyDown", Keys.F1);
+                Assert.Equal("Razem: 29,98", suma);
+                Assert.Equal("6,51", reszta);
+                Assert.Equal(23.49m, Kol("dok_KwGotowka", C(f, "lbOstatni").Text));
+            });
+        }
+
+        // With the transfer lock the transfer field is off; the stock check names the goods rows over the stock
+        // (a service has none to check) and saves only once they fit.
+        [Fact]
+        public void Blokada_przelewu_i_sprawdzanie_stanu_przed_zapisem()
+        {
+            Okna.Uruchom(() =>
+            {
+                Settings.Default.PrzelewBlokada = true;
+                Settings.Default.sprawdzDostepPrzedZapisem = true;
+                Form1 f = Okna.Start();
+                bool przelew = true;
+                Okna.Odpowiedz<wzDodaj>(w =>
+                {
+                    przelew = C(w, "textPrzelew").Enabled;
+                    Kod(w, "KANAPKA");
+                    Kod(w, "SER");
+                    Ilosc(w, 1, "100");
+                    Okna.Klik(w, "btZapisz");
+                    Ilosc(w, 1, "75");
+                    Okna.Klik(w, "btZapisz");
+                });
+                Klawisz(f, "Form1_KeyDown", Keys.F1);
+                Assert.False(przelew);
+                Assert.Equal(new[] { ": Brak towaru na magazynie:\r\nSer żółty: 100, stan 75" }, Okna.Teksty.Where(t => t.StartsWith(": ")));
+                Assert.Equal(2, Pozycji(C(f, "lbOstatni").Text));
             });
         }
 
