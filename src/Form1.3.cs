@@ -337,6 +337,7 @@ namespace program
 
                 DataSet data2 = new DataSet();
                 da_dok.Fill(data2);
+                conn.Close();
                 dataGridView1.DataSource = data2.Tables[0];
                 dataGridView1.Columns[0].Visible = false;
                 dataGridView1.Columns["Do dokumentu"].Visible = false;
@@ -367,6 +368,7 @@ namespace program
                 da_towr.SelectCommand.Parameters.AddWithValue("@szukaj", textTowaryR.Text.Trim());
                 DataSet datatowr = new DataSet();
                 da_towr.Fill(datatowr);
+                conn.Close();
                 dgvtowaryR.DataSource = datatowr.Tables[0];
                 dgvtowaryR.Columns["tw_id"].Visible = false;
                 dgvtowaryR.Columns["tw_rodzaj"].Visible = false;
@@ -393,6 +395,7 @@ namespace program
                 SqlDataAdapter da_towrr = new SqlDataAdapter(sql, connr);
                 DataSet datatowrr = new DataSet();
                 da_towrr.Fill(datatowrr);
+                connr.Close();
                 dgvTowaryReceptura.DataSource = datatowrr.Tables[0];
                 dgvTowaryReceptura.Columns["rec_id"].Visible = false;
                 dgvTowaryReceptura.Columns["rec_twid"].Visible = false;
@@ -672,6 +675,7 @@ namespace program
             }
             catch (Exception Wyjatek)
             {
+                try { sgt.Zakoncz(); } catch { }
                 button4.Enabled = false;
                 btZwrot.Enabled = false;
                 btEdycja.Enabled = false;
@@ -731,6 +735,7 @@ namespace program
             }
             catch (Exception Wyjatek)
             {
+                try { sgt.Zakoncz(); } catch { }
                 MessageBox.Show(Wyjatek.Message);
 
             }

@@ -85,12 +85,12 @@ namespace program
 
         private void liSkladnikPopraw_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            // With no service or no ingredient row there is nothing to edit.
+            if (dgvtowaryR.CurrentRow == null || dgvTowaryReceptura.CurrentRow == null) return;
             katraTowarIloscDodaj o_ilosc_Usluga = new katraTowarIloscDodaj();
             o_ilosc_Usluga.polacz = ZrobTestConnString();
             o_ilosc_Usluga.Text = "Składnik dla: " + dgvtowaryR.CurrentRow.Cells["nazwa"].Value.ToString();
             o_ilosc_Usluga.typ = "receptura";
-            // Unlike the add handler, this one has no try block, so an empty ingredient grid
-            // throws here.
             o_ilosc_Usluga.idReceptura = dgvTowaryReceptura.CurrentRow.Cells["rec_id"].Value.ToString();
             o_ilosc_Usluga.idtwReceptura = dgvTowaryReceptura.CurrentRow.Cells["rec_twid"].Value.ToString();
             o_ilosc_Usluga.idtwSkladnik = dgvTowaryReceptura.CurrentRow.Cells["rec_twidskladnik"].Value.ToString();
@@ -108,6 +108,7 @@ namespace program
 
         private void liSkladnikUsun_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            if (dgvTowaryReceptura.CurrentRow == null) return;
             if (MessageBox.Show("Usunąć?\r\n" + dgvTowaryReceptura.CurrentRow.Cells["nazwa"].Value.ToString(), "Usuń", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 using (SqlConnection polaczenie = new SqlConnection(ZrobTestConnString()))
@@ -184,7 +185,7 @@ namespace program
 
                 // The Sfera session is stored in the sgt field so the catch block can close it
                 // with Zakoncz. If Uruchom itself throws, sgt still holds the session from an
-                // earlier call, and the catch closes that one instead.
+                // earlier call, already ended, so an error from closing it again is ignored.
                 sgt = (InsERT.Subiekt)gt.Uruchom(2, 4);
                 sgt.Okno.Widoczne = false;
                 InsERT.TowaryManager twm = null;
@@ -203,7 +204,7 @@ namespace program
             {
                 if (sgt != null)
                 {
-                    sgt.Zakoncz();
+                    try { sgt.Zakoncz(); } catch { }
                 }
                 MessageBox.Show(ex.Message);
             }
@@ -248,7 +249,7 @@ namespace program
             {
                 if (sgt != null)
                 {
-                    sgt.Zakoncz();
+                    try { sgt.Zakoncz(); } catch { }
                 }
                 MessageBox.Show(ex.Message);
             }

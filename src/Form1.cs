@@ -622,7 +622,7 @@ order by id";
                         cbFiskalna.SelectedValue = -1;
                     }
                 }
-                catch { cbFiskalna.SelectedValue =  -99; }
+                catch { cbFiskalna.SelectedValue =  -1; }
             }
             catch
             {

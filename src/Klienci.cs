@@ -85,6 +85,7 @@ namespace program
             }
             catch (Exception e)
             {
+                conn.Close();
                 MessageBox.Show("fill  " + e.ToString());
             }
         }

@@ -10,7 +10,7 @@ namespace program
     static class Program
     {
         /// <summary>
-        /// The dates that Form1 and RaportyKasjer put into SQL text follow the short date pattern
+        /// The dates that Form1 puts into SQL text follow the short date pattern
         /// of Windows' Polish regional settings, yyyy-MM-dd.
         /// </summary>
         [STAThread]

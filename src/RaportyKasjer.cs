@@ -98,15 +98,14 @@ namespace program
                     // Both filters use @kasa, which is bound as a parameter on each command below.
                     string sqIdKasy = " and nzf_IdKasy=@kasa";
                     // The hidden a00 box holds the entry query as a format template. {0} and {1}
-                    // are the from and to dates, {2} is the cash-desk filter. The dates are the
-                    // culture's short date with '-' and '.' removed, so the digit order follows
-                    // the machine's regional settings.
-                    sqld = string.Format(a00.Text.ToString(), dateodZK.Value.ToShortDateString().Replace("-", "").Replace(".", ""), datedoZK.Value.ToShortDateString().Replace("-", "").Replace(".", ""), sqIdKasy);
+                    // are the from and to dates, {2} is the cash-desk filter. The dates are written
+                    // as yyyyMMdd, which SQL Server reads the same whatever the regional settings.
+                    sqld = string.Format(a00.Text.ToString(), dateodZK.Value.ToString("yyyyMMdd"), datedoZK.Value.ToString("yyyyMMdd"), sqIdKasy);
                     string sqIdMag = " and gg.ks_id=@kasa";
                     // The a00Suma template takes the same dates, a cash-desk filter on gg.ks_id in
                     // {2} and the magazyn value in {3}. It yields the opening balance, inflow,
                     // outflow and closing balance row.
-                    sqlr = string.Format(a00Suma.Text.ToString(), dateodZK.Value.ToShortDateString().Replace("-", "").Replace(".", ""), datedoZK.Value.ToShortDateString().Replace("-", "").Replace(".", ""), sqIdMag, magazyn);
+                    sqlr = string.Format(a00Suma.Text.ToString(), dateodZK.Value.ToString("yyyyMMdd"), datedoZK.Value.ToString("yyyyMMdd"), sqIdMag, magazyn);
                 }
                 if (sqld != "")
                 {
@@ -232,11 +231,11 @@ namespace program
                 gt.Operator = program.Properties.Settings.Default.OperatorGT;
                 gt.OperatorHaslo = program.Properties.Settings.Default.HasloGT;
                 sgt = (Subiekt)gt.Uruchom(2, 4);
-                sgt.Okno.Widoczne = false;
-                // SendKeys goes to whichever window has focus at that moment, not to the hidden
-                // Subiekt window object. The drawer opens only if that shortcut reaches the right
-                // window before Zakoncz runs.
-                System.Windows.Forms.SendKeys.Send("^{F5}");
+                sgt.Okno.Widoczne = true;
+                // SendKeys goes to whichever window has focus at that moment, so the Subiekt window
+                // is shown above to take the shortcut, and SendWait lets it be handled before
+                // Zakoncz runs.
+                System.Windows.Forms.SendKeys.SendWait("^{F5}");
                 sgt.Zakoncz();
             }
             catch (Exception ex)
@@ -384,21 +383,29 @@ namespace program
             }
             catch (Exception ex)
             {
-                // Only setting up the connection object is guarded. The launch and document calls
-                // below run outside this try.
+                // Setting up the connection object has its own guard. The launch and document
+                // calls below have theirs, which ends the session.
                 this.Visible = true;
                 MessageBox.Show("e21: " + ex.Message);
                 return;
             }
-            sgt = (Subiekt)gt.Uruchom(2, 4);
-            sgt.Okno.Widoczne = false;
+            try
+            {
+                sgt = (Subiekt)gt.Uruchom(2, 4);
+                sgt.Okno.Widoczne = false;
 
-            FinDokument dok;
-            dok = sgt.FinManager.DodajDokumentKasowy(InsERT.DokFinTypEnum.gtaDokFinTypKP, program.Properties.Settings.Default.Kasa_ID);
-            // Wyswietl shows the new document to the user. Zakoncz then ends the session once that
-            // call returns.
-            dok.Wyswietl(false);
-            sgt.Zakoncz();
+                FinDokument dok;
+                dok = sgt.FinManager.DodajDokumentKasowy(InsERT.DokFinTypEnum.gtaDokFinTypKP, program.Properties.Settings.Default.Kasa_ID);
+                // Wyswietl shows the new document to the user. Zakoncz then ends the session once that
+                // call returns.
+                dok.Wyswietl(false);
+                sgt.Zakoncz();
+            }
+            catch (Exception ex)
+            {
+                try { sgt.Zakoncz(); } catch { }
+                MessageBox.Show(ex.Message);
+            }
 
         }
 
@@ -431,13 +438,21 @@ namespace program
                 MessageBox.Show("e21: " + ex.Message);
                 return;
             }
-            sgt = (Subiekt)gt.Uruchom(2, 4);
-            sgt.Okno.Widoczne = false;
+            try
+            {
+                sgt = (Subiekt)gt.Uruchom(2, 4);
+                sgt.Okno.Widoczne = false;
 
-            FinDokument dok;
-            dok = sgt.FinManager.DodajDokumentKasowy(InsERT.DokFinTypEnum.gtaDokFinTypKW, program.Properties.Settings.Default.Kasa_ID);
-            dok.Wyswietl(false);
-            sgt.Zakoncz();
+                FinDokument dok;
+                dok = sgt.FinManager.DodajDokumentKasowy(InsERT.DokFinTypEnum.gtaDokFinTypKW, program.Properties.Settings.Default.Kasa_ID);
+                dok.Wyswietl(false);
+                sgt.Zakoncz();
+            }
+            catch (Exception ex)
+            {
+                try { sgt.Zakoncz(); } catch { }
+                MessageBox.Show(ex.Message);
+            }
 
         }
 

@@ -102,8 +102,7 @@ namespace program
                 // passed as a raw enum value rather than a named member.
                 finDokument = this.sgt.FinManager.DodajDokumentKasowy((InsERT.DokFinTypEnum)17, this.idkasy);
                 finDokument.Wyswietl(false);
-                // Zakoncz is called only on the success path. If Uruchom or the document step
-                // throws, the catch does not end the instance.
+                // If Uruchom or the document step throws, the catch ends the instance instead.
                 this.sgt.Zakoncz();
                 this.btZwrot.Enabled = true;
                 this.btEdycja.Enabled = true;
@@ -113,6 +112,7 @@ namespace program
             }
             catch (Exception ex)
             {
+                try { this.sgt.Zakoncz(); } catch { }
                 this.button4.Enabled = false;
                 this.btZwrot.Enabled = false;
                 this.btEdycja.Enabled = false;
@@ -484,7 +484,7 @@ namespace program
             }
             catch (Exception ex)
             {
-                this.sgt.Zakoncz();
+                try { this.sgt.Zakoncz(); } catch { }
                 MessageBox.Show(ex.Message);
             }
         }
@@ -513,10 +513,10 @@ namespace program
                 this.sgt.Okno.Widoczne = false;
                 InsERT.SuDokument zw = (InsERT.SuDokument)null;
                 zw = this.sgt.SuDokumentyManager.DodajZW();
-                // -1 switches to DodajZWn. The ZW document created first is replaced without being
-                // closed.
+                // -1 switches to DodajZWn. The ZW document created first is closed and replaced.
                 if (dokument == -1L)
                 {
+                    zw.Zamknij();
                     zw = this.sgt.SuDokumentyManager.DodajZWn();
                 }
                 zw.Wyswietl(false);
@@ -526,7 +526,7 @@ namespace program
             }
             catch (Exception ex)
             {
-                this.sgt.Zakoncz();
+                try { this.sgt.Zakoncz(); } catch { }
                 MessageBox.Show(ex.Message);
             }
         }
@@ -565,7 +565,7 @@ namespace program
             }
             catch (Exception ex)
             {
-                this.sgt.Zakoncz();
+                try { this.sgt.Zakoncz(); } catch { }
                 MessageBox.Show(ex.Message);
             }
 
@@ -591,11 +591,11 @@ namespace program
                 this.gt.Operator = this.comboBox1.Text.Trim();
                 this.gt.OperatorHaslo = this.textPrefix.Text.Trim() + this.textBox1.Text;
                 this.sgt = (InsERT.Subiekt)this.gt.Uruchom(2, 4);
-                this.sgt.Okno.Widoczne = false;
-                // Ctrl+F5 is sent as keystrokes to whichever window has focus at that moment. The
-                // instance is ended right after, so the keys have to be handled before Zakoncz
-                // runs.
-                SendKeys.Send("^{F5}");
+                this.sgt.Okno.Widoczne = true;
+                // Ctrl+F5 is sent as keystrokes to whichever window has focus at that moment, so the
+                // window is shown above to take them, and SendWait lets them be handled before
+                // Zakoncz runs.
+                SendKeys.SendWait("^{F5}");
                 this.sgt.Zakoncz();
             }
             catch (Exception ex)
@@ -724,9 +724,8 @@ namespace program
                     this.button5_Click(null, null);
                 if (e.KeyData.ToString() == "F7" && grZamowienia.Visible)
                     this.btZamówienie_Click(null, null);
-                // CurrentRow is null when the grid has no rows. In that case this check throws
-                // before it can test for "ZK ".
-                if (e.KeyData.ToString() == "F8" && grZamowienia.Visible && btEdycja.Enabled && dataGridView1.CurrentRow.Cells["nr dokumentu"].Value.ToString().Contains("ZK "))
+                // CurrentRow is null when the grid has no rows, and then F8 does nothing.
+                if (e.KeyData.ToString() == "F8" && grZamowienia.Visible && btEdycja.Enabled && dataGridView1.CurrentRow != null && dataGridView1.CurrentRow.Cells["nr dokumentu"].Value.ToString().Contains("ZK "))
                     this.btEdycja_Click(null, null);
             }
 

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using program.Properties;
@@ -17,6 +19,9 @@ namespace program.Tests
         static void Odp<T>(Action<T> a) where T : Form { Okna.Odpowiedz<T>(a); }
 
         static List<string> OknaERP() { return Okna.Teksty.Where(t => t.StartsWith("ERP: ")).Select(t => t.Substring(5)).ToList(); }
+
+        // the window's API session has been ended
+        static bool Zakonczona(object o) { return ((SqlConnection)Okna.Pole(Okna.Pole(o, "sgt"), "Polaczenie")).State == ConnectionState.Closed; }
 
         static void H(object o, string m, KeyEventArgs k = null) { Okna.Wywolaj(o, m, null, k); }
         static string T(object v) { return v is string ? (string)v : Convert.ToDecimal(v).ToString("0.00"); }
@@ -145,6 +150,23 @@ namespace program.Tests
         }
 
         [Fact]
+        public void Zle_haslo_operatora_przy_fakturze_zwrocie_i_poprawie_pokazuje_blad()
+        {
+            Okna.Uruchom(() =>
+            {
+                Settings.Default.Haslo_kierownika = "k1";
+                Form1 f = Okna.Start();
+                Klik(G(f), "Nr Dokumentu", Rok("PA 1"), f);
+                ((TextBox)Okna.Pole(f, "textBox1")).Text = "zle";
+                Haslo("k1");
+                H(f, "Form1_KeyDown", new KeyEventArgs(Keys.F4));
+                H(f, "button10_Click");
+                H(f, "button8_Click");
+                Assert.Equal(3, Okna.Teksty.Count(t => t == ": Błędne hasło operatora \"Szef Adam\"."));
+            });
+        }
+
+        [Fact]
         public void Okno_magazynu_szuka_towaru_i_pokazuje_stany()
         {
             Okna.Uruchom(() =>
@@ -236,6 +258,8 @@ namespace program.Tests
                         ((ComboBox)Okna.Pole(r, "cbZestawienie")).SelectedValue = "00";
                         ((DateTimePicker)Okna.Pole(r, "dateodZK")).Value = d;
                         ((DateTimePicker)Okna.Pole(r, "datedoZK")).Value = d;
+                        // a machine whose short date puts the day first
+                        CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern = "dd.MM.yyyy";
                         Okna.Klik(r, "btWylicz");
                         wpisy = W(r.dataGridView1).Select(x => string.Join(" ", new[] { "Numer", "Opis", "Wpłata", "Wypłata" }.Select(c => T(x.Cells[c].Value)))).ToList();
                         stan = W(r.dataGridView2).Select(x => string.Join(" ", x.Cells.Cast<DataGridViewCell>().Select(c => T(c.Value)))).ToList();
@@ -243,6 +267,8 @@ namespace program.Tests
                         komorka = r.dataGridView2.Rows[0].Cells["Stan"].FormattedValue;
                         Okna.Klik(r, "btKP");
                         Okna.Klik(r, "btKW");
+                        Settings.Default.Kasa_ID = 99;
+                        foreach (string b in new[] { "btKP", "btKW" }) { Okna.Klik(r, b); Assert.True(Zakonczona(r)); }
                         r.Close();
                     });
                     H(f, "brRaporty_Click");
@@ -253,6 +279,7 @@ namespace program.Tests
                 Assert.Contains("<td align='LEFT' valign='middle'>Wypłata testu</td>", html);
                 Assert.Contains("<td align='RIGHT' valign='middle'>" + komorka + "</td>", html);
                 Assert.Equal(new[] { "KP, kasa KASA1 Kasa główna", "KW, kasa KASA1 Kasa główna" }, OknaERP());
+                Assert.Equal(2, Okna.Teksty.Count(t => t == ": Nie ma kasy o id 99."));
             });
         }
 
@@ -264,9 +291,12 @@ namespace program.Tests
                 Form1 f = Okna.Start();
                 ((TabControl)Okna.Pole(f, "tabControl1")).SelectedTab = (TabPage)Okna.Pole(f, "tabPage4");
                 DataGridView u = G(f, "dgvtowaryR"), rec = G(f, "dgvTowaryReceptura");
+                int polaczenia = Okna.Polaczenia();
                 Func<DataGridView, string> sym = g => string.Join(" ", W(g).Select(x => x.Cells["Symbol"].Value));
                 Func<string> skladniki = () => string.Join(";", W(rec).Select(x => x.Cells["Symbol"].Value + " " + Convert.ToDecimal(x.Cells["Ilość"].Value).ToString("0.##")));
                 H(f, "linkLabel2_LinkClicked_2");
+                H(f, "liSkladnikPopraw_LinkClicked");
+                H(f, "liSkladnikUsun_LinkClicked");
                 Assert.Equal("KANAPKA KAWAMLEKO", sym(u));
                 ((TextBox)Okna.Pole(f, "textTowaryR")).Text = "mlekiem";
                 H(f, "liTwWczytaj_LinkClicked");
@@ -286,6 +316,7 @@ namespace program.Tests
                 H(f, "liUsługaPopraw_LinkClicked");
                 H(f, "liUslugaDodaj_LinkClicked");
                 Assert.Equal(new[] { "Towar KAWAMLEKO Kawa z mlekiem", "Usługa (nowa)" }, OknaERP());
+                Assert.Equal(polaczenia, Okna.Polaczenia());
             });
         }
 

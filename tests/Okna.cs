@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -67,6 +68,13 @@ namespace program.Tests
             MethodInfo m = o.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             try { return m.Invoke(o, argumenty.Length == 0 ? new object[m.GetParameters().Length] : argumenty); }
             catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+        }
+
+        /// <summary>The connections to the SQL server still taken from the pools, once their idle ones are closed.</summary>
+        public static int Polaczenia()
+        {
+            SqlConnection.ClearAllPools();
+            return File.ReadLines("/proc/net/tcp").Count(l => l.Contains(":0599 01 "));
         }
 
         /// <summary>The main window after its Load, logged in as the boss unless the test answers the login itself.</summary>

@@ -160,6 +160,7 @@ namespace program.Tests
                 f.Close();
                 Assert.Equal("177", Settings.Default.grid_dokumenty.Split(';')[4]);
                 f = Okna.Start();
+                int polaczenia = Okna.Polaczenia();
                 Assert.Equal(177, P<DataGridView>(f, "dataGridView1").Columns["Nazwa"].Width);
                 Jest(Nr(f), "PA 1,FS 1,WZ 1,ZK 1", "PA 4,PA 5");
                 Assert.Equal(ColorTranslator.FromHtml("#99FF66"), Kolor(f, "ZK 1"));
@@ -191,6 +192,7 @@ namespace program.Tests
                 P<CheckBox>(f, "chTylkoZamowienia").Checked = true;
                 Assert.All(Nr(f), d => Assert.StartsWith("ZK ", d));
                 Jest(Nr(f), "ZK 1", "");
+                Assert.Equal(polaczenia, Okna.Polaczenia());
             });
         }
 
