@@ -822,7 +822,8 @@ namespace program
         private void btEdycja_Click(object sender, EventArgs e)
         {
             // Only orders ("ZK ") and WZ documents can be edited, each opened with its own
-            // document type. Other rows only move focus back.
+            // document type. Other rows only move focus back, and an empty list does nothing.
+            if (this.dataGridView1.CurrentRow == null) return;
             if (this.dataGridView1.CurrentRow.Cells["nr dokumentu"].Value.ToString().Contains("ZK "))
                 {
                     this.oknoParagonu = new wzDodaj(wyswietlaczKlienta, this);

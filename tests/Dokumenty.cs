@@ -150,11 +150,12 @@ namespace program.Tests
                     Assert.Equal(2, Pozycji(nr));
                     Assert.Equal(4, Kol("dok_OdbiorcaId", nr));
                 }
-                // F8 on a list that a search emptied does nothing
+                // F8 and the edit button on a list that a search emptied do nothing
                 Okna.Wywolaj(f, "dataGridView1_CellClick", null, new DataGridViewCellEventArgs(3, Wiersz(f, C(f, "lbOstatni").Text)));
                 C(f, "textSzukaj").Text = "zzz";
                 Okna.Wywolaj(f, "btSzukaj_Click", null, null);
                 Klawisz(f, "Form1_KeyDown", Keys.F8);
+                Okna.Wywolaj(f, "btEdycja_Click", null, null);
                 Assert.Equal(0, G(f, "dataGridView1").Rows.Count);
             });
         }
