@@ -97,10 +97,8 @@ namespace program
                 // The Subiekt main window stays hidden so that only the document window opened
                 // below is shown to the cashier.
                 this.sgt.Okno.Widoczne = false;
-                InsERT.FinDokument finDokument = null;
-                // The cash document is created for the till held in idkasy. The document type is
-                // passed as a raw enum value rather than a named member.
-                finDokument = this.sgt.FinManager.DodajDokumentKasowy((InsERT.DokFinTypEnum)17, this.idkasy);
+                // The cash document (KP) is created for the till held in idkasy.
+                InsERT.FinDokument finDokument = this.sgt.FinManager.DodajDokumentKasowy(InsERT.DokFinTypEnum.gtaDokFinTypKP, this.idkasy);
                 finDokument.Wyswietl(false);
                 // If Uruchom or the document step throws, the catch ends the instance instead.
                 this.sgt.Zakoncz();
@@ -175,13 +173,11 @@ namespace program
             {
                 this.sgt = (InsERT.Subiekt)this.gt.Uruchom(2, 4);
                 this.sgt.Okno.Widoczne = false;
-                InsERT.SuDokument suDokument = (InsERT.SuDokument)null;
-                InsERT.SuPozycje suPozycje = (InsERT.SuPozycje)null;
-                suDokument = this.sgt.SuDokumentyManager.DodajKFS();
+                InsERT.SuDokument suDokument = this.sgt.SuDokumentyManager.DodajKFS();
                 // The correction invoice is built from the row selected in the grid. Cell 0 must
                 // hold the numeric document id, otherwise Convert.ToInt64 throws and the catch
                 // shows the message.
-                suDokument.NaPodstawie((object)Convert.ToInt64(this.dataGridView1.Rows[this.rekord].Cells[0].Value.ToString()));
+                suDokument.NaPodstawie(Convert.ToInt64(this.dataGridView1.Rows[this.rekord].Cells[0].Value.ToString()));
                 // The cash payment is preset to the full amount due so the correction settles in
                 // cash by default. Wyswietl(true) is called after this, so the cashier can still
                 // change it in the window.
@@ -258,10 +254,9 @@ namespace program
         }
         private void tabela_odczyt(DataGridView dgv)
         {
-            string st4 = "";
             // The default array holds one empty string. For a grid other than dataGridView1, the
             // first ToInt16 throws and the catch leaves the widths unchanged.
-            string[] s = st4.Split(';');
+            string[] s = "".Split(';');
             try
             {
                 if (dgv.Name.ToString() == "dataGridView1")
@@ -274,7 +269,7 @@ namespace program
                     // Widths are applied by position. If there are fewer saved values than
                     // columns, the loop stops at the first missing index through the catch, and
                     // the columns already set keep their new widths.
-                    dgv.Columns[num].Width = (int)Convert.ToInt16(s[num]);
+                    dgv.Columns[num].Width = Convert.ToInt16(s[num]);
                     ++num;
                 }
                 dgv.Refresh();
@@ -296,11 +291,11 @@ namespace program
             this.oknoParagonu.dok_typ = "PA";
             this.oknoParagonu.polacz = this.ZrobTestConnString();
             this.oknoParagonu.Text = "PA";
-            this.oknoParagonu.cbKarta.DataSource = (object)this.cbKarta.DataSource;
+            this.oknoParagonu.cbKarta.DataSource = this.cbKarta.DataSource;
             this.oknoParagonu.cbKarta.DisplayMember = this.cbKarta.DisplayMember;
             this.oknoParagonu.cbKarta.ValueMember = this.cbKarta.ValueMember;
             this.oknoParagonu.cbKarta.SelectedValue = this.cbKarta.SelectedValue;
-            this.oknoParagonu.cbPrzelew.DataSource = (object)this.cbPrzelew.DataSource;
+            this.oknoParagonu.cbPrzelew.DataSource = this.cbPrzelew.DataSource;
             this.oknoParagonu.cbPrzelew.DisplayMember = this.cbPrzelew.DisplayMember;
             this.oknoParagonu.cbPrzelew.ValueMember = this.cbPrzelew.ValueMember;
             this.oknoParagonu.cbPrzelew.SelectedValue = this.cbPrzelew.SelectedValue;
@@ -324,7 +319,7 @@ namespace program
             {
                 uruchom();
             }
-            this.oknoParagonu = (wzDodaj)null;
+            this.oknoParagonu = null;
         }
 
         private void uruchom()
@@ -356,11 +351,11 @@ namespace program
             podglad.widok = "podglad";
             podglad.iddok = this.dataGridView1.Rows[this.rekord].Cells[0].Value.ToString();
             podglad.polacz = this.ZrobTestConnString();
-            podglad.cbKarta.DataSource = (object)this.cbKarta.DataSource;
+            podglad.cbKarta.DataSource = this.cbKarta.DataSource;
             podglad.cbKarta.DisplayMember = this.cbKarta.DisplayMember;
             podglad.cbKarta.ValueMember = this.cbKarta.ValueMember;
             podglad.cbKarta.SelectedValue = this.cbKarta.SelectedValue;
-            podglad.cbPrzelew.DataSource = (object)this.cbPrzelew.DataSource;
+            podglad.cbPrzelew.DataSource = this.cbPrzelew.DataSource;
             podglad.cbPrzelew.DisplayMember = this.cbPrzelew.DisplayMember;
             podglad.cbPrzelew.ValueMember = this.cbPrzelew.ValueMember;
             podglad.cbPrzelew.SelectedValue = this.cbPrzelew.SelectedValue;
@@ -457,15 +452,14 @@ namespace program
                 this.gt.OperatorHaslo = this.textPrefix.Text.ToString().Trim() + this.textBox1.Text;
                 this.sgt = (InsERT.Subiekt)this.gt.Uruchom(2, 4);
                 this.sgt.Okno.Widoczne = false;
-                InsERT.SuDokument fs = (InsERT.SuDokument)null;
-                fs = this.sgt.SuDokumentyManager.DodajFSd();
+                InsERT.SuDokument fs = this.sgt.SuDokumentyManager.DodajFSd();
                 // Zero or a negative id opens an empty retail invoice. A positive id builds the
                 // invoice from that document.
                 if (dokument > 0L)
                 {
                     try
                     {
-                        fs.NaPodstawie((object)dokument);
+                        fs.NaPodstawie(dokument);
                     }
                     catch (Exception ex)
                     {
@@ -511,8 +505,7 @@ namespace program
                 this.gt.OperatorHaslo = this.textPrefix.Text.ToString().Trim() + this.textBox1.Text;
                 this.sgt = (InsERT.Subiekt)this.gt.Uruchom(2, 4);
                 this.sgt.Okno.Widoczne = false;
-                InsERT.SuDokument zw = (InsERT.SuDokument)null;
-                zw = this.sgt.SuDokumentyManager.DodajZW();
+                InsERT.SuDokument zw = this.sgt.SuDokumentyManager.DodajZW();
                 // -1 switches to DodajZWn. The ZW document created first is closed and replaced.
                 if (dokument == -1L)
                 {
@@ -553,10 +546,7 @@ namespace program
                 this.gt.OperatorHaslo = this.textPrefix.Text.ToString().Trim() + this.textBox1.Text;
                 this.sgt = (InsERT.Subiekt)this.gt.Uruchom(2, 4);
                 this.sgt.Okno.Widoczne = false;
-                InsERT.SuDokumentyManager suDokumentyManager = (InsERT.SuDokumentyManager)null;
-                InsERT.SuDokument wz = (InsERT.SuDokument)null;
-                suDokumentyManager = this.sgt.SuDokumentyManager;
-                wz = suDokumentyManager.WczytajDokument((object)Convert.ToInt64(this.dataGridView1.Rows[this.rekord].Cells[0].Value.ToString()));
+                InsERT.SuDokument wz = this.sgt.SuDokumentyManager.WczytajDokument(Convert.ToInt64(this.dataGridView1.Rows[this.rekord].Cells[0].Value.ToString()));
                 wz.Wyswietl(false);
                 
                 wz.Zamknij();
@@ -631,16 +621,13 @@ namespace program
                 this.gt.OperatorHaslo = this.textPrefix.Text.Trim() + this.textBox1.Text;
                 this.sgt = (InsERT.Subiekt)this.gt.Uruchom(2, 4);
                 this.sgt.Okno.Widoczne = false;
-                InsERT.SuDokumentyManager suDokumentyManager = (InsERT.SuDokumentyManager)null;
-                InsERT.SuDokument suDokument = (InsERT.SuDokument)null;
-                suDokumentyManager = this.sgt.SuDokumentyManager;
-                suDokument = suDokumentyManager.WczytajDokument((object)Convert.ToInt64(this.dataGridView1.Rows[this.rekord].Cells[0].Value.ToString()));
+                InsERT.SuDokument suDokument = this.sgt.SuDokumentyManager.WczytajDokument(Convert.ToInt64(this.dataGridView1.Rows[this.rekord].Cells[0].Value.ToString()));
                 // "-1" in FiskalnaID means no fixed fiscal printer, and the document keeps its own
                 // printer setting. Any other value must parse as Int64, otherwise the catch
                 // reports the error.
                 if (program.Properties.Settings.Default.FiskalnaID != "-1")
                 {
-                    suDokument.DrukarkaFiskalnaId = (object)Convert.ToInt64(program.Properties.Settings.Default.FiskalnaID);
+                    suDokument.DrukarkaFiskalnaId = Convert.ToInt64(program.Properties.Settings.Default.FiskalnaID);
                 }
                 suDokument.Drukuj(true);
                 suDokument.Zamknij();
@@ -666,11 +653,11 @@ namespace program
             this.oknoParagonu.dok_typ = "FS";
             this.oknoParagonu.polacz = this.ZrobTestConnString();
             this.oknoParagonu.Text = "FS";
-            this.oknoParagonu.cbKarta.DataSource = (object)this.cbKarta.DataSource;
+            this.oknoParagonu.cbKarta.DataSource = this.cbKarta.DataSource;
             this.oknoParagonu.cbKarta.DisplayMember = this.cbKarta.DisplayMember;
             this.oknoParagonu.cbKarta.ValueMember = this.cbKarta.ValueMember;
             this.oknoParagonu.cbKarta.SelectedValue = this.cbKarta.SelectedValue;
-            this.oknoParagonu.cbPrzelew.DataSource = (object)this.cbPrzelew.DataSource;
+            this.oknoParagonu.cbPrzelew.DataSource = this.cbPrzelew.DataSource;
             this.oknoParagonu.cbPrzelew.DisplayMember = this.cbPrzelew.DisplayMember;
             this.oknoParagonu.cbPrzelew.ValueMember = this.cbPrzelew.ValueMember;
             this.oknoParagonu.cbPrzelew.SelectedValue = this.cbPrzelew.SelectedValue;
@@ -686,7 +673,7 @@ namespace program
             {
                 uruchom();
             }
-            this.oknoParagonu = (wzDodaj)null;
+            this.oknoParagonu = null;
         }
 
         private void checkBox2_CheckedChanged(object sender, EventArgs e)
@@ -831,11 +818,11 @@ namespace program
                     this.oknoParagonu.widok = "edycja";
                     this.oknoParagonu.iddok = this.dataGridView1.Rows[this.rekord].Cells[0].Value.ToString();
                     this.oknoParagonu.polacz = this.ZrobTestConnString();
-                    this.oknoParagonu.cbKarta.DataSource = (object)this.cbKarta.DataSource;
+                    this.oknoParagonu.cbKarta.DataSource = this.cbKarta.DataSource;
                     this.oknoParagonu.cbKarta.DisplayMember = this.cbKarta.DisplayMember;
                     this.oknoParagonu.cbKarta.ValueMember = this.cbKarta.ValueMember;
                     this.oknoParagonu.cbKarta.SelectedValue = this.cbKarta.SelectedValue;
-                    this.oknoParagonu.cbPrzelew.DataSource = (object)this.cbPrzelew.DataSource;
+                    this.oknoParagonu.cbPrzelew.DataSource = this.cbPrzelew.DataSource;
                     this.oknoParagonu.cbPrzelew.DisplayMember = this.cbPrzelew.DisplayMember;
                     this.oknoParagonu.cbPrzelew.ValueMember = this.cbPrzelew.ValueMember;
                     this.oknoParagonu.cbPrzelew.SelectedValue = this.cbPrzelew.SelectedValue;
@@ -849,11 +836,11 @@ namespace program
                     this.oknoParagonu.widok = "edycja";
                     this.oknoParagonu.iddok = this.dataGridView1.Rows[this.rekord].Cells[0].Value.ToString();
                     this.oknoParagonu.polacz = this.ZrobTestConnString();
-                    this.oknoParagonu.cbKarta.DataSource = (object)this.cbKarta.DataSource;
+                    this.oknoParagonu.cbKarta.DataSource = this.cbKarta.DataSource;
                     this.oknoParagonu.cbKarta.DisplayMember = this.cbKarta.DisplayMember;
                     this.oknoParagonu.cbKarta.ValueMember = this.cbKarta.ValueMember;
                     this.oknoParagonu.cbKarta.SelectedValue = this.cbKarta.SelectedValue;
-                    this.oknoParagonu.cbPrzelew.DataSource = (object)this.cbPrzelew.DataSource;
+                    this.oknoParagonu.cbPrzelew.DataSource = this.cbPrzelew.DataSource;
                     this.oknoParagonu.cbPrzelew.DisplayMember = this.cbPrzelew.DisplayMember;
                     this.oknoParagonu.cbPrzelew.ValueMember = this.cbPrzelew.ValueMember;
                     this.oknoParagonu.cbPrzelew.SelectedValue = this.cbPrzelew.SelectedValue;
@@ -862,7 +849,7 @@ namespace program
                 }
                 this.textKOD.Select();
             
-            this.oknoParagonu = (wzDodaj)null;
+            this.oknoParagonu = null;
         }
 
         private void btZamówienie_Click(object sender, EventArgs e)
@@ -873,11 +860,11 @@ namespace program
             oknoParagonu.dok_typ = "ZK";
             this.oknoParagonu.polacz = this.ZrobTestConnString();
             this.oknoParagonu.Text = "ZK";
-            this.oknoParagonu.cbKarta.DataSource = (object)this.cbKarta.DataSource;
+            this.oknoParagonu.cbKarta.DataSource = this.cbKarta.DataSource;
             this.oknoParagonu.cbKarta.DisplayMember = this.cbKarta.DisplayMember;
             this.oknoParagonu.cbKarta.ValueMember = this.cbKarta.ValueMember;
             this.oknoParagonu.cbKarta.SelectedValue = this.cbKarta.SelectedValue;
-            this.oknoParagonu.cbPrzelew.DataSource = (object)this.cbPrzelew.DataSource;
+            this.oknoParagonu.cbPrzelew.DataSource = this.cbPrzelew.DataSource;
             this.oknoParagonu.cbPrzelew.DisplayMember = this.cbPrzelew.DisplayMember;
             this.oknoParagonu.cbPrzelew.ValueMember = this.cbPrzelew.ValueMember;
             this.oknoParagonu.cbPrzelew.SelectedValue = this.cbPrzelew.SelectedValue;
@@ -894,7 +881,7 @@ namespace program
             {
                 uruchom();
             }
-            this.oknoParagonu = (wzDodaj)null;
+            this.oknoParagonu = null;
         }
 
        

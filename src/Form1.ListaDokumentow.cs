@@ -297,9 +297,7 @@ namespace program
                 operatordokumenty = " and a.dok_personelid = " + comboBox1.SelectedValue + " ";
             }
 
-            DateTime data;
-            data = DateTime.Now;
-            data = data.AddDays((double)(numericUpDown1.Value - 1) * -1);
+            DateTime data = DateTime.Now.AddDays((double)(numericUpDown1.Value - 1) * -1);
             label5.Text = "Zakres od: " + data.Date.ToShortDateString();
 
             if (textSzukaj.Text != "")
@@ -448,10 +446,7 @@ namespace program
                 gt.OperatorHaslo = (textPrefix.Text.Trim()) + textBox1.Text;
                 sgt = (Subiekt)gt.Uruchom(2, 4);
                 sgt.Okno.Widoczne = false;
-                SuDokumentyManager DocSubm = null;
-                SuDokument Doc = null;
-                DocSubm = sgt.SuDokumentyManager;
-                Doc = DocSubm.WczytajDokument(Convert.ToInt64(dataGridView1.Rows[rekord].Cells[0].Value.ToString()));
+                SuDokument Doc = sgt.SuDokumentyManager.WczytajDokument(Convert.ToInt64(dataGridView1.Rows[rekord].Cells[0].Value.ToString()));
 
                 Doc.Wyswietl(true);
                 Doc.Zamknij();
@@ -655,11 +650,7 @@ namespace program
             {
                 sgt = (Subiekt)gt.Uruchom(2, 4);
                 sgt.Okno.Widoczne = false;
-                SuDokument document = null;
-                SuPozycje Pozycja = null;
-
-
-                document = sgt.SuDokumentyManager.DodajZW();
+                SuDokument document = sgt.SuDokumentyManager.DodajZW();
 
                 document.NaPodstawie(Convert.ToInt64(dataGridView1.Rows[rekord].Cells[0].Value.ToString()));
                 document.PlatnoscGotowkaKwota = document.KwotaDoZaplaty;
@@ -719,10 +710,7 @@ namespace program
                 gt.OperatorHaslo = (textPrefix.Text.Trim()) + textBox1.Text;
                 sgt = (Subiekt)gt.Uruchom(2, 4);
                 sgt.Okno.Widoczne = false;
-                SuDokumentyManager DocSubm = null;
-                SuDokument Doc = null;
-                DocSubm = sgt.SuDokumentyManager;
-                Doc = DocSubm.WczytajDokument(Convert.ToInt64(dataGridView1.Rows[rekord].Cells[0].Value.ToString()));
+                SuDokument Doc = sgt.SuDokumentyManager.WczytajDokument(Convert.ToInt64(dataGridView1.Rows[rekord].Cells[0].Value.ToString()));
 
                 Doc.Usun(true);
 

@@ -188,11 +188,9 @@ namespace program
                 // earlier call, already ended, so an error from closing it again is ignored.
                 sgt = (InsERT.Subiekt)gt.Uruchom(2, 4);
                 sgt.Okno.Widoczne = false;
-                InsERT.TowaryManager twm = null;
-                InsERT.Towar tw = null;
-                twm = sgt.TowaryManager;
+                InsERT.TowaryManager twm = sgt.TowaryManager;
                 sgt.Okno.Widoczne = false;
-                tw = twm.DodajUsluge();
+                InsERT.Towar tw = twm.DodajUsluge();
                 // Wyswietl shows the new service card to the user. Zamknij and Zakoncz run after
                 // it, followed by a reload of the services list so the new item appears.
                 tw.Wyswietl(true);
@@ -233,13 +231,11 @@ namespace program
 
                 sgt = (InsERT.Subiekt)gt.Uruchom(2, 4);
                 sgt.Okno.Widoczne = false;
-                InsERT.TowaryManager twm = null;
-                InsERT.Towar tw = null;
-                twm = sgt.TowaryManager;
+                InsERT.TowaryManager twm = sgt.TowaryManager;
                 sgt.Okno.Widoczne = false;
                 // Reads tw_id from the current services row. With no row selected, CurrentRow is
                 // null, the exception is caught, and its message is shown.
-                tw = twm.WczytajTowar(Convert.ToInt64(dgvtowaryR.CurrentRow.Cells["tw_id"].Value.ToString()));
+                InsERT.Towar tw = twm.WczytajTowar(Convert.ToInt64(dgvtowaryR.CurrentRow.Cells["tw_id"].Value.ToString()));
                 tw.Wyswietl(false);
                 tw.Zamknij();
                 sgt.Zakoncz();
@@ -287,7 +283,7 @@ namespace program
             if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Up)
             {
                 // Only arrow keys update rekord. The invoice button reads this value.
-                rekord = (int)dataGridView1.CurrentRow.Index;
+                rekord = dataGridView1.CurrentRow.Index;
                 dataGridView1.Rows[rekord].Selected = true;
             }
         }

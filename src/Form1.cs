@@ -289,11 +289,8 @@ namespace program
 
         void wielkosc()
         {
-            int hi = 10;
-            int wi = 10;
-
-            wi = this.Size.Width;
-            hi = this.Size.Height;
+            int wi = this.Size.Width;
+            int hi = this.Size.Height;
 
             // All sizes follow the form size. For example, a 1000x700 form gives a grid of
             // 870x450, a tab control of 978x656, a panel of 870x600, and groupBox1 at y=565 with a
@@ -442,7 +439,7 @@ order by id";
 
             // NumericUpDown throws if the saved time is outside its Minimum and Maximum. This line
             // is not inside a try.
-            nrTerminalCzas.Value = (decimal)program.Properties.Settings.Default.terminalCzas;
+            nrTerminalCzas.Value = program.Properties.Settings.Default.terminalCzas;
             //koniec obsługi terminala
 
 

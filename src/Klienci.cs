@@ -39,7 +39,6 @@ namespace program
             // query text.
             if (Properties.Settings.Default.kontrahenciOperatora) k = " and kh_IdOpiekun = " + Properties.Settings.Default.OperatorGT_ID + "  ";
 
-            System.Data.SqlClient.SqlDataAdapter adapter;
             DataSet dt = new DataSet();
             try
             {
@@ -55,10 +54,9 @@ namespace program
                     " order by adr_NazwaPelna+ CHAR(13)+CHAR(10) +adr_Miejscowosc+ ', ' +adr_Ulica +' '+ adr_NrDomu + case when adr_NrLokalu <>'' then '/'+adr_NrLokalu else '' end + CHAR(13)+CHAR(10) +adr_Telefon  ";
 
                 conn.Open();
-                adapter = new System.Data.SqlClient.SqlDataAdapter(q, conn);
+                System.Data.SqlClient.SqlDataAdapter adapter = new System.Data.SqlClient.SqlDataAdapter(q, conn);
                 // An empty box gives LIKE '%%', which lists every active customer.
                 adapter.SelectCommand.Parameters.AddWithValue("@szukaj", textSzukaj.Text.ToString().Trim());
-                dt = new DataSet();
                 adapter.Fill(dt);
                 conn.Close();
                 dataGridView1.DataSource = dt.Tables[0];

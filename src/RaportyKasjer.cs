@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using InsERT;
 using System.Data.SqlClient;
 
-using System.Windows.Forms;
-
 namespace program
 {
     public class RaportyKasjer : System.Windows.Forms.Form
@@ -101,11 +99,11 @@ namespace program
                     // are the from and to dates, {2} is the cash-desk filter. The dates are written
                     // as yyyyMMdd, which SQL Server reads the same whatever the regional settings.
                     sqld = string.Format(a00.Text.ToString(), dateodZK.Value.ToString("yyyyMMdd"), datedoZK.Value.ToString("yyyyMMdd"), sqIdKasy);
-                    string sqIdMag = " and gg.ks_id=@kasa";
+                    string sqIdKasySuma = " and gg.ks_id=@kasa";
                     // The a00Suma template takes the same dates, a cash-desk filter on gg.ks_id in
                     // {2} and the magazyn value in {3}. It yields the opening balance, inflow,
                     // outflow and closing balance row.
-                    sqlr = string.Format(a00Suma.Text.ToString(), dateodZK.Value.ToString("yyyyMMdd"), datedoZK.Value.ToString("yyyyMMdd"), sqIdMag, magazyn);
+                    sqlr = string.Format(a00Suma.Text.ToString(), dateodZK.Value.ToString("yyyyMMdd"), datedoZK.Value.ToString("yyyyMMdd"), sqIdKasySuma, magazyn);
                 }
                 if (sqld != "")
                 {
@@ -113,30 +111,19 @@ namespace program
                     {
                         cn.Open();
 
-                        StringBuilder sb = new StringBuilder();
-                        sb.Append(sqld);
-
-                        using (SqlDataAdapter dap = new SqlDataAdapter(sb.ToString(), cn))
+                        using (SqlDataAdapter dap = new SqlDataAdapter(sqld, cn))
                         {
-                            try
-                            {
-                                sql = sb.ToString();
-                                DataTable dd = new DataTable();
+                            sql = sqld;
+                            DataTable dd = new DataTable();
 
-                                // A timeout of 0 means no limit, so a long report blocks the UI
-                                // thread until it finishes.
-                                dap.SelectCommand.CommandTimeout = 0;
-                                dap.SelectCommand.Parameters.AddWithValue("@kasa", kasa);
-                                dap.Fill(dd);
-                                cn.Close();
-                                dataGridView1.DataSource = dd;
-                                label8.Text = "Rekordów: " + dataGridView1.Rows.Count.ToString();
-                            }
-                            finally
-                            {
-                                if (dap != null)
-                                    ((IDisposable)dap).Dispose();
-                            }
+                            // A timeout of 0 means no limit, so a long report blocks the UI
+                            // thread until it finishes.
+                            dap.SelectCommand.CommandTimeout = 0;
+                            dap.SelectCommand.Parameters.AddWithValue("@kasa", kasa);
+                            dap.Fill(dd);
+                            cn.Close();
+                            dataGridView1.DataSource = dd;
+                            label8.Text = "Rekordów: " + dataGridView1.Rows.Count.ToString();
                         }
                     }
                 }
@@ -146,29 +133,18 @@ namespace program
                     {
                         cn.Open();
 
-                        StringBuilder sb = new StringBuilder();
-                        sb.Append(sqlr);
-
-                        using (SqlDataAdapter dap = new SqlDataAdapter(sb.ToString(), cn))
+                        using (SqlDataAdapter dap = new SqlDataAdapter(sqlr, cn))
                         {
-                            try
-                            {
-                                // Both query texts are collected in sql so the catch block can
-                                // show everything that ran.
-                                sql = sql + "\r\n\r\n" + sb.ToString();
-                                DataTable dd = new DataTable();
+                            // Both query texts are collected in sql so the catch block can
+                            // show everything that ran.
+                            sql = sql + "\r\n\r\n" + sqlr;
+                            DataTable dd = new DataTable();
 
-                                dap.SelectCommand.CommandTimeout = 0;
-                                dap.SelectCommand.Parameters.AddWithValue("@kasa", kasa);
-                                dap.Fill(dd);
-                                cn.Close();
-                                dataGridView2.DataSource = dd;
-                            }
-                            finally
-                            {
-                                if (dap != null)
-                                    ((IDisposable)dap).Dispose();
-                            }
+                            dap.SelectCommand.CommandTimeout = 0;
+                            dap.SelectCommand.Parameters.AddWithValue("@kasa", kasa);
+                            dap.Fill(dd);
+                            cn.Close();
+                            dataGridView2.DataSource = dd;
                         }
                     }
                 }
@@ -278,9 +254,8 @@ namespace program
             for (int r = 0; r < dg1.Rows.Count; r++)
             {
                 ht.AppendLine("<tr>");
-                foreach (DataGridViewCell dc in dg1.Rows[r].Cells)
+                foreach (DataGridViewCell dgc in dg1.Rows[r].Cells)
                 {
-                    DataGridViewCell dgc = (DataGridViewCell)dc;
                     string td = dgc.FormattedValue.ToString();
                     // Empty cells print as "-" so the bordered cell keeps its outline.
                     if (td == "")
@@ -315,9 +290,8 @@ namespace program
             for (int r = 0; r < dg2.Rows.Count; r++)
             {
                 ht.AppendLine("<tr>");
-                foreach (DataGridViewCell dc in dg2.Rows[r].Cells)
+                foreach (DataGridViewCell dgc in dg2.Rows[r].Cells)
                 {
-                    DataGridViewCell dgc = (DataGridViewCell)dc;
                     string td = dgc.FormattedValue.ToString();
                     if (td == "")
                     {
@@ -394,8 +368,7 @@ namespace program
                 sgt = (Subiekt)gt.Uruchom(2, 4);
                 sgt.Okno.Widoczne = false;
 
-                FinDokument dok;
-                dok = sgt.FinManager.DodajDokumentKasowy(InsERT.DokFinTypEnum.gtaDokFinTypKP, program.Properties.Settings.Default.Kasa_ID);
+                FinDokument dok = sgt.FinManager.DodajDokumentKasowy(InsERT.DokFinTypEnum.gtaDokFinTypKP, program.Properties.Settings.Default.Kasa_ID);
                 // Wyswietl shows the new document to the user. Zakoncz then ends the session once that
                 // call returns.
                 dok.Wyswietl(false);
@@ -443,8 +416,7 @@ namespace program
                 sgt = (Subiekt)gt.Uruchom(2, 4);
                 sgt.Okno.Widoczne = false;
 
-                FinDokument dok;
-                dok = sgt.FinManager.DodajDokumentKasowy(InsERT.DokFinTypEnum.gtaDokFinTypKW, program.Properties.Settings.Default.Kasa_ID);
+                FinDokument dok = sgt.FinManager.DodajDokumentKasowy(InsERT.DokFinTypEnum.gtaDokFinTypKW, program.Properties.Settings.Default.Kasa_ID);
                 dok.Wyswietl(false);
                 sgt.Zakoncz();
             }
