@@ -66,15 +66,15 @@ namespace program
         private void btKP_Click(object sender, EventArgs e)
         {
             this.wylacz();
-            this.btZwrot.Enabled = false;
+            this.btPodglad.Enabled = false;
             this.btEdycja.Enabled = false;
-            this.button4.Enabled = false;
-            this.button2.Enabled = false;
+            this.btDrukuj.Enabled = false;
+            this.btOtworz.Enabled = false;
             this.gt = new InsERT.GT();
             this.gt.Produkt = InsERT.ProduktEnum.gtaProduktSubiekt;
             this.gt.Serwer = this.txtserver1.Text;
             this.gt.Baza = this.txtbaza.Text;
-            if (this.checkBox1.Checked)
+            if (this.chAutoryzacjaWindows.Checked)
             {
                 this.gt.Autentykacja = InsERT.AutentykacjaEnum.gtaAutentykacjaWindows;
             }
@@ -83,10 +83,10 @@ namespace program
                 this.gt.Uzytkownik = this.txtUser.Text;
                 this.gt.UzytkownikHaslo = this.txtPassword.Text;
             }
-            this.gt.Operator = this.comboBox1.Text;
+            this.gt.Operator = this.cbOperator.Text;
             // The operator password is the trimmed prefix field followed by the untrimmed password
             // field. Every GT login in this form builds it the same way.
-            this.gt.OperatorHaslo = this.textPrefix.Text.Trim() + this.textBox1.Text;
+            this.gt.OperatorHaslo = this.textPrefix.Text.Trim() + this.textHaslo.Text;
             try
             {
                 // Every Sfera action builds a new GT login from the current form fields, so
@@ -102,31 +102,31 @@ namespace program
                 finDokument.Wyswietl(false);
                 // If Uruchom or the document step throws, the catch ends the instance instead.
                 this.sgt.Zakoncz();
-                this.btZwrot.Enabled = true;
+                this.btPodglad.Enabled = true;
                 this.btEdycja.Enabled = true;
-                this.button4.Enabled = true;
-                this.button2.Enabled = true;
+                this.btDrukuj.Enabled = true;
+                this.btOtworz.Enabled = true;
                 this.fill();
             }
             catch (Exception ex)
             {
                 try { this.sgt.Zakoncz(); } catch { }
-                this.button4.Enabled = false;
-                this.btZwrot.Enabled = false;
+                this.btDrukuj.Enabled = false;
+                this.btPodglad.Enabled = false;
                 this.btEdycja.Enabled = false;
                 MessageBox.Show(ex.Message);
             }
             this.wlacz();
         }
 
-        private void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbMagazyn_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.wylacz();
             fill();
             // SelectedValue may be null or not numeric while the combo box is still being bound.
             // That is why the conversion failure is swallowed and the stored warehouse stays
             // unchanged.
-            try { Settings.Default.MAgazyn_ID = Convert.ToInt32(comboBox2.SelectedValue); }
+            try { Settings.Default.MAgazyn_ID = Convert.ToInt32(cbMagazyn.SelectedValue); }
             catch { }
         }
         private void listaFaktur_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -146,19 +146,19 @@ namespace program
 
         private void btKFS_Click(object sender, EventArgs e)
         {
-            button3.Visible = true;
+            btOknoERP.Visible = true;
             this.Refresh();
             this.wylacz();
             this.Refresh();
-            this.btZwrot.Enabled = false;
+            this.btPodglad.Enabled = false;
             this.btEdycja.Enabled = false;
-            this.button4.Enabled = false;
-            this.button2.Enabled = false;
+            this.btDrukuj.Enabled = false;
+            this.btOtworz.Enabled = false;
             this.gt = new InsERT.GT();
             this.gt.Produkt = InsERT.ProduktEnum.gtaProduktSubiekt;
             this.gt.Serwer = this.txtserver1.Text;
             this.gt.Baza = this.txtbaza.Text;
-            if (this.checkBox1.Checked)
+            if (this.chAutoryzacjaWindows.Checked)
             {
                 this.gt.Autentykacja = InsERT.AutentykacjaEnum.gtaAutentykacjaWindows;
             }
@@ -167,8 +167,8 @@ namespace program
                 this.gt.Uzytkownik = this.txtUser.Text;
                 this.gt.UzytkownikHaslo = this.txtPassword.Text;
             }
-            this.gt.Operator = this.comboBox1.Text;
-            this.gt.OperatorHaslo = this.textPrefix.Text.Trim() + this.textBox1.Text;
+            this.gt.Operator = this.cbOperator.Text;
+            this.gt.OperatorHaslo = this.textPrefix.Text.Trim() + this.textHaslo.Text;
             try
             {
                 this.sgt = (InsERT.Subiekt)this.gt.Uruchom(2, 4);
@@ -191,23 +191,23 @@ namespace program
                 // failure came from Uruchom. Without it a second exception would escape the
                 // handler.
                 try { this.sgt.Zakoncz();  } catch { }
-                button4.Enabled = false;
-                this.btZwrot.Enabled = false;
+                btDrukuj.Enabled = false;
+                this.btPodglad.Enabled = false;
                 this.btEdycja.Enabled = false;
                 MessageBox.Show(ex.Message);
             }
             finally
             {
-                // button3 is shown only while the correction invoice window is open. The finally
+                // btOknoERP is shown only while the correction invoice window is open. The finally
                 // block hides it even when the document fails.
-                button3.Visible = false;
+                btOknoERP.Visible = false;
                 this.Refresh();
             }
         }
 
         private void btFAF3_Click(object sender, EventArgs e)
         {
-            this.button2_Click(null, null);
+            this.btOtworz_Click(null, null);
         }
 
         private void btSzukaj_Click(object sender, EventArgs e)
@@ -221,10 +221,10 @@ namespace program
             Settings.Default.login = this.txtUser.Text;
             Settings.Default.haslo = this.txtPassword.Text;
             Settings.Default.baza = this.txtbaza.Text;
-            Settings.Default.logowanie = this.checkBox1.Checked;
+            Settings.Default.logowanie = this.chAutoryzacjaWindows.Checked;
             // Convert.ToInt16 throws when no warehouse is selected or the value is out of range.
             // This method does not catch it, and it does not call Save.
-            Settings.Default.magazynGT = Convert.ToInt16(this.comboBox2.SelectedValue);
+            Settings.Default.magazynGT = Convert.ToInt16(this.cbMagazyn.SelectedValue);
         }
 
         private void tabela_Zapisz(DataGridView dgv)
@@ -279,7 +279,7 @@ namespace program
 
         
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void btParagon_Click(object sender, EventArgs e)
         {
             // Column widths are saved before each entry window opens, so a layout change survives
             // whatever happens in the dialog.
@@ -300,7 +300,7 @@ namespace program
             this.oknoParagonu.cbPrzelew.ValueMember = this.cbPrzelew.ValueMember;
             this.oknoParagonu.cbPrzelew.SelectedValue = this.cbPrzelew.SelectedValue;
             this.oknoParagonu.ShowDialog();
-            this.linkLabel2_LinkClicked(null, null);
+            this.listaParagonow_LinkClicked(null, null);
             // An empty ostatni means no document was saved, so the last-document label and the
             // stored change are left as they were.
             if (oknoParagonu.ostatni != "")
@@ -328,7 +328,7 @@ namespace program
             // value ends the chain.
             if (program.Properties.Settings.Default.UruchomPo == "01")
             {
-                button1_Click_1(null, null);
+                btParagon_Click(null, null);
             }
             else if (program.Properties.Settings.Default.UruchomPo == "02")
             {
@@ -336,7 +336,7 @@ namespace program
             }
             else if (program.Properties.Settings.Default.UruchomPo == "03")
             {
-                btZamówienie_Click(null, null);
+                btZamowienie_Click(null, null);
             }
         }
 
@@ -345,7 +345,7 @@ namespace program
          
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btPodglad_Click(object sender, EventArgs e)
         {
             wzDodaj podglad = new wzDodaj();
             podglad.widok = "podglad";
@@ -360,16 +360,16 @@ namespace program
             podglad.cbPrzelew.ValueMember = this.cbPrzelew.ValueMember;
             podglad.cbPrzelew.SelectedValue = this.cbPrzelew.SelectedValue;
             podglad.ShowDialog();
-            this.linkLabel2_LinkClicked(null, null);
+            this.listaParagonow_LinkClicked(null, null);
             this.textKOD.Select();
         }
 
-        private void button4_Click_1(object sender, EventArgs e)
+        private void btDrukuj_Click(object sender, EventArgs e)
         {
             this.drukuj_dokument();
         }
 
-        private void button5_Click(object sender, EventArgs e)
+        private void btMagazyn_Click(object sender, EventArgs e)
         {
                 magazyn magazyn = new magazyn();
                 magazyn.polacz = this.ZrobTestConnString();
@@ -383,7 +383,7 @@ namespace program
         }
 
         
-        private void button6_Click(object sender, EventArgs e)
+        private void btZalogujPonownie_Click(object sender, EventArgs e)
         {
             logowanie_ponowne();
             this.textKOD.Select();
@@ -401,7 +401,7 @@ namespace program
             if (e.KeyData == Keys.Return)
             {
                 this.kod = this.textKOD.Text;
-                this.button1_Click_1(null, null);
+                this.btParagon_Click(null, null);
                 this.kod = "";
                 this.textKOD.Text = "";
                 this.textKOD.Select();
@@ -439,7 +439,7 @@ namespace program
                 this.gt.Produkt = InsERT.ProduktEnum.gtaProduktSubiekt;
                 this.gt.Serwer = this.txtserver1.Text;
                 this.gt.Baza = this.txtbaza.Text;
-                if (this.checkBox1.Checked)
+                if (this.chAutoryzacjaWindows.Checked)
                 {
                     this.gt.Autentykacja = InsERT.AutentykacjaEnum.gtaAutentykacjaWindows;
                 }
@@ -448,8 +448,8 @@ namespace program
                     this.gt.Uzytkownik = this.txtUser.Text;
                     this.gt.UzytkownikHaslo = this.txtPassword.Text;
                 }
-                this.gt.Operator = this.comboBox1.Text.Trim();
-                this.gt.OperatorHaslo = this.textPrefix.Text.ToString().Trim() + this.textBox1.Text;
+                this.gt.Operator = this.cbOperator.Text.Trim();
+                this.gt.OperatorHaslo = this.textPrefix.Text.ToString().Trim() + this.textHaslo.Text;
                 this.sgt = (InsERT.Subiekt)this.gt.Uruchom(2, 4);
                 this.sgt.Okno.Widoczne = false;
                 InsERT.SuDokument fs = this.sgt.SuDokumentyManager.DodajFSd();
@@ -483,7 +483,7 @@ namespace program
             }
         }
 
-        private void ZwrotDEtaliczny_Wypisz(long dokument)
+        private void ZwrotDetaliczny_Wypisz(long dokument)
         {
             this.wylacz();
             try
@@ -492,7 +492,7 @@ namespace program
                 this.gt.Produkt = InsERT.ProduktEnum.gtaProduktSubiekt;
                 this.gt.Serwer = this.txtserver1.Text;
                 this.gt.Baza = this.txtbaza.Text;
-                if (this.checkBox1.Checked)
+                if (this.chAutoryzacjaWindows.Checked)
                 {
                     this.gt.Autentykacja = InsERT.AutentykacjaEnum.gtaAutentykacjaWindows;
                 }
@@ -501,8 +501,8 @@ namespace program
                     this.gt.Uzytkownik = this.txtUser.Text;
                     this.gt.UzytkownikHaslo = this.txtPassword.Text;
                 }
-                this.gt.Operator = this.comboBox1.Text.Trim();
-                this.gt.OperatorHaslo = this.textPrefix.Text.ToString().Trim() + this.textBox1.Text;
+                this.gt.Operator = this.cbOperator.Text.Trim();
+                this.gt.OperatorHaslo = this.textPrefix.Text.ToString().Trim() + this.textHaslo.Text;
                 this.sgt = (InsERT.Subiekt)this.gt.Uruchom(2, 4);
                 this.sgt.Okno.Widoczne = false;
                 InsERT.SuDokument zw = this.sgt.SuDokumentyManager.DodajZW();
@@ -533,7 +533,7 @@ namespace program
                 this.gt.Produkt = InsERT.ProduktEnum.gtaProduktSubiekt;
                 this.gt.Serwer = this.txtserver1.Text;
                 this.gt.Baza = this.txtbaza.Text;
-                if (this.checkBox1.Checked)
+                if (this.chAutoryzacjaWindows.Checked)
                 {
                     this.gt.Autentykacja = InsERT.AutentykacjaEnum.gtaAutentykacjaWindows;
                 }
@@ -542,8 +542,8 @@ namespace program
                     this.gt.Uzytkownik = this.txtUser.Text;
                     this.gt.UzytkownikHaslo = this.txtPassword.Text;
                 }
-                this.gt.Operator = this.comboBox1.Text.Trim();
-                this.gt.OperatorHaslo = this.textPrefix.Text.ToString().Trim() + this.textBox1.Text;
+                this.gt.Operator = this.cbOperator.Text.Trim();
+                this.gt.OperatorHaslo = this.textPrefix.Text.ToString().Trim() + this.textHaslo.Text;
                 this.sgt = (InsERT.Subiekt)this.gt.Uruchom(2, 4);
                 this.sgt.Okno.Widoczne = false;
                 InsERT.SuDokument wz = this.sgt.SuDokumentyManager.WczytajDokument(Convert.ToInt64(this.dataGridView1.Rows[this.rekord].Cells[0].Value.ToString()));
@@ -569,7 +569,7 @@ namespace program
                 this.gt.Produkt = InsERT.ProduktEnum.gtaProduktSubiekt;
                 this.gt.Serwer = this.txtserver1.Text;
                 this.gt.Baza = this.txtbaza.Text;
-                if (this.checkBox1.Checked)
+                if (this.chAutoryzacjaWindows.Checked)
                 {
                     this.gt.Autentykacja = InsERT.AutentykacjaEnum.gtaAutentykacjaWindows;
                 }
@@ -578,8 +578,8 @@ namespace program
                     this.gt.Uzytkownik = this.txtUser.Text;
                     this.gt.UzytkownikHaslo = this.txtPassword.Text;
                 }
-                this.gt.Operator = this.comboBox1.Text.Trim();
-                this.gt.OperatorHaslo = this.textPrefix.Text.Trim() + this.textBox1.Text;
+                this.gt.Operator = this.cbOperator.Text.Trim();
+                this.gt.OperatorHaslo = this.textPrefix.Text.Trim() + this.textHaslo.Text;
                 this.sgt = (InsERT.Subiekt)this.gt.Uruchom(2, 4);
                 this.sgt.Okno.Widoczne = true;
                 // Ctrl+F5 is sent as keystrokes to whichever window has focus at that moment, so the
@@ -608,7 +608,7 @@ namespace program
                 this.gt.Produkt = InsERT.ProduktEnum.gtaProduktSubiekt;
                 this.gt.Serwer = this.txtserver1.Text;
                 this.gt.Baza = this.txtbaza.Text;
-                if (this.checkBox1.Checked)
+                if (this.chAutoryzacjaWindows.Checked)
                 {
                     this.gt.Autentykacja = InsERT.AutentykacjaEnum.gtaAutentykacjaWindows;
                 }
@@ -617,8 +617,8 @@ namespace program
                     this.gt.Uzytkownik = this.txtUser.Text;
                     this.gt.UzytkownikHaslo = this.txtPassword.Text;
                 }
-                this.gt.Operator = this.comboBox1.Text.Trim();
-                this.gt.OperatorHaslo = this.textPrefix.Text.Trim() + this.textBox1.Text;
+                this.gt.Operator = this.cbOperator.Text.Trim();
+                this.gt.OperatorHaslo = this.textPrefix.Text.Trim() + this.textHaslo.Text;
                 this.sgt = (InsERT.Subiekt)this.gt.Uruchom(2, 4);
                 this.sgt.Okno.Widoczne = false;
                 InsERT.SuDokument suDokument = this.sgt.SuDokumentyManager.WczytajDokument(Convert.ToInt64(this.dataGridView1.Rows[this.rekord].Cells[0].Value.ToString()));
@@ -667,7 +667,7 @@ namespace program
                 lbOstatni.Text = oknoParagonu.ostatni;
                 OstatniaReszta = oknoParagonu.ResztadoWydania;
             }
-            this.linkLabel2_LinkClicked(null, null); 
+            this.listaParagonow_LinkClicked(null, null); 
             this.textKOD.Select();
             if (this.oknoParagonu.DialogResult == DialogResult.OK)
             {
@@ -676,15 +676,15 @@ namespace program
             this.oknoParagonu = null;
         }
 
-        private void checkBox2_CheckedChanged(object sender, EventArgs e)
+        private void chStacjaPaliw_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.checkBox2StacjaPaliw.Checked) { this.grStacja.Enabled = true; }
+            if (this.chStacjaPaliw.Checked) { this.grStacja.Enabled = true; }
             else { this.grStacja.Enabled = false; }
         }
 
-        private void checkBox3_CheckedChanged(object sender, EventArgs e)
+        private void chInneMagIkasa_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.checkBox3.Checked) { this.grMagIkasa.Enabled = true; }
+            if (this.chInneMagIkasa.Checked) { this.grMagIkasa.Enabled = true; }
             else { this.grMagIkasa.Enabled = false; }
         }
 
@@ -696,21 +696,21 @@ namespace program
                 if (e.KeyData.ToString() == "F5, Control")
                     this.szuflada();
                 if (e.KeyData.ToString() == "F1")
-                    this.button1_Click_1(null, null);
+                    this.btParagon_Click(null, null);
                 if (e.KeyData.ToString() == "F2")
                     this.btDodajFV_Click(null, null);
                 // F3 to F5 respect the enabled state of the matching button, so a shortcut cannot
                 // run an action the screen has disabled.
-                if (e.KeyData.ToString() == "F3" && this.btZwrot.Enabled)
-                    this.button1_Click(null, null);
+                if (e.KeyData.ToString() == "F3" && this.btPodglad.Enabled)
+                    this.btPodglad_Click(null, null);
                 if (e.KeyData.ToString() == "F4" && this.btPopraw.Enabled)
                     this.btPopraw_Click(null, null);
-                if (e.KeyData.ToString() == "F5" && this.button4.Enabled)
-                    this.button4_Click_1(null, null);
+                if (e.KeyData.ToString() == "F5" && this.btDrukuj.Enabled)
+                    this.btDrukuj_Click(null, null);
                 if (e.KeyData.ToString() == "F6")
-                    this.button5_Click(null, null);
+                    this.btMagazyn_Click(null, null);
                 if (e.KeyData.ToString() == "F7" && grZamowienia.Visible)
-                    this.btZamówienie_Click(null, null);
+                    this.btZamowienie_Click(null, null);
                 // CurrentRow is null when the grid has no rows, and then F8 does nothing.
                 if (e.KeyData.ToString() == "F8" && grZamowienia.Visible && btEdycja.Enabled && dataGridView1.CurrentRow != null && dataGridView1.CurrentRow.Cells["nr dokumentu"].Value.ToString().Contains("ZK "))
                     this.btEdycja_Click(null, null);
@@ -827,7 +827,7 @@ namespace program
                     this.oknoParagonu.cbPrzelew.ValueMember = this.cbPrzelew.ValueMember;
                     this.oknoParagonu.cbPrzelew.SelectedValue = this.cbPrzelew.SelectedValue;
                     this.oknoParagonu.ShowDialog();
-                    this.linkLabel2_LinkClicked(null, null);
+                    this.listaParagonow_LinkClicked(null, null);
                 }       
                 else if (this.dataGridView1.CurrentRow.Cells["nr dokumentu"].Value.ToString().Contains("WZ "))
                 {
@@ -845,14 +845,14 @@ namespace program
                     this.oknoParagonu.cbPrzelew.ValueMember = this.cbPrzelew.ValueMember;
                     this.oknoParagonu.cbPrzelew.SelectedValue = this.cbPrzelew.SelectedValue;
                     this.oknoParagonu.ShowDialog();
-                    this.linkLabel2_LinkClicked(null, null);
+                    this.listaParagonow_LinkClicked(null, null);
                 }
                 this.textKOD.Select();
             
             this.oknoParagonu = null;
         }
 
-        private void btZamówienie_Click(object sender, EventArgs e)
+        private void btZamowienie_Click(object sender, EventArgs e)
         {
             this.tabela_Zapisz(this.dataGridView1);
             this.oknoParagonu = new wzDodaj(wyswietlaczKlienta, this);
@@ -875,7 +875,7 @@ namespace program
                 lbOstatni.Text = oknoParagonu.ostatni;
                 OstatniaReszta = oknoParagonu.ResztadoWydania;
             }
-            this.linkLabel2_LinkClicked(null, null);
+            this.listaParagonow_LinkClicked(null, null);
             this.textKOD.Select();
             if (this.oknoParagonu.DialogResult == DialogResult.OK)
             {
@@ -886,7 +886,7 @@ namespace program
 
        
 
-        private void checkBox2_CheckedChanged_1(object sender, EventArgs e)
+        private void chTylkoZamowienia_CheckedChanged(object sender, EventArgs e)
         {
             fill();
         }
@@ -905,7 +905,7 @@ namespace program
             dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
         }
 
-        private void button7_Click_1(object sender, EventArgs e)
+        private void btKartyRabatowe_Click(object sender, EventArgs e)
         {
             Blokada blokada = new Blokada();
             blokada.ShowDialog();
@@ -929,15 +929,15 @@ namespace program
             }
         }
 
-        private void brRaporty_Click(object sender, EventArgs e)
+        private void btRaporty_Click(object sender, EventArgs e)
         {
            
             RaportyKasjer raportyKasjer = new RaportyKasjer();
             raportyKasjer.polacz = this.ZrobTestConnString();
-            raportyKasjer.Text = raportyKasjer.Text + " / Kasa: " + this.label31.Text;
+            raportyKasjer.Text = raportyKasjer.Text + " / Kasa: " + this.lbKasa.Text;
             raportyKasjer.kasa = program.Properties.Settings.Default.Kasa_ID.ToString();
             // SelectedValue must be set here. If no warehouse is selected, ToString throws.
-            raportyKasjer.magazyn = this.comboBox2.SelectedValue.ToString();
+            raportyKasjer.magazyn = this.cbMagazyn.SelectedValue.ToString();
             raportyKasjer.ShowDialog();
         }
 

@@ -20,7 +20,7 @@ namespace program
 {
     public partial class Form1 : Form
     {
-        private void buttonZapisz_Click_1(object sender, EventArgs e)
+        private void btZapisz_Click(object sender, EventArgs e)
         {
             //Saving configuration
             INIFile konfig = new INIFile(sciezka);
@@ -28,7 +28,7 @@ namespace program
             Properties.Settings.Default.ust_SerwerHaslo = txtPassword.Text; //Saving in settings!
             konfig.Write("SerwerSql", "server1", txtserver1.Text);
            
-            konfig.Write("SerwerSql", "Autoryzacja", checkBox1.Checked.ToString());
+            konfig.Write("SerwerSql", "Autoryzacja", chAutoryzacjaWindows.Checked.ToString());
 
             konfig.Write("SerwerSql", "UH", chUkryj.Checked.ToString());
 
@@ -36,7 +36,7 @@ namespace program
             Properties.Settings.Default.baza = txtbaza.Text;
             Properties.Settings.Default.serwer = txtserver1.Text;
 
-            konfig.Write("SerwerSql", "dnizamo", numericUpDown1.Value.ToString());
+            konfig.Write("SerwerSql", "dnizamo", nrDni.Value.ToString());
 
           
             konfig.Write("poczta", "smtp", txtserwer.Text);
@@ -49,7 +49,7 @@ namespace program
 
             // zapisz ustawienia aplikacji z settings:
             Properties.Settings.Default.TrybPracy = cbTryb.SelectedValue.ToString();
-            Properties.Settings.Default.stacja = checkBox2StacjaPaliw.Checked;
+            Properties.Settings.Default.stacja = chStacjaPaliw.Checked;
 
             Properties.Settings.Default.pb95 = ch95.Checked;
             Properties.Settings.Default.pb95A = ch95A.Checked;
@@ -102,7 +102,7 @@ namespace program
             Properties.Settings.Default.cecha = cbCecha.SelectedValue.ToString();
             Properties.Settings.Default.DrukujPoZapisie = chDrukujPoZapisie.Checked;
 
-            Properties.Settings.Default.inneMagIkasa = checkBox3.Checked;
+            Properties.Settings.Default.inneMagIkasa = chInneMagIkasa.Checked;
             if (cbKasa_inny.Text != "")
             {
                 Properties.Settings.Default.kasa_inna = cbKasa_inny.SelectedValue.ToString();
@@ -218,7 +218,7 @@ namespace program
 
         }
 
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void liZaloguj_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             try
             {
@@ -226,7 +226,7 @@ namespace program
                 conn.Open();
                 string sql = "SELECT uz_idkasy  FROM [pd_Uzytkownik] where uz_id=@id";
                 SqlDataAdapter da = new SqlDataAdapter(sql, conn);
-                da.SelectCommand.Parameters.AddWithValue("@id", Convert.ToString(comboBox1.SelectedValue));
+                da.SelectCommand.Parameters.AddWithValue("@id", Convert.ToString(cbOperator.SelectedValue));
                 DataTable dt = new DataTable();
                 da.Fill(dt);
 
@@ -250,15 +250,15 @@ namespace program
                 }
                 catch { }
 
-                comboBox2.Enabled = false;
+                cbMagazyn.Enabled = false;
                 zalogowany = false;
-                btZwrot.Enabled = false;
+                btPodglad.Enabled = false;
                 MessageBox.Show("Złe hasło lub \r\n" + i.Message);
             }
 
-            comboBox1.Enabled = false;
-            numericUpDown1.Enabled = true;
-            if (comboBox1.SelectedValue.ToString() == "1")
+            cbOperator.Enabled = false;
+            nrDni.Enabled = true;
+            if (cbOperator.SelectedValue.ToString() == "1")
             {
             }
 
@@ -272,7 +272,7 @@ namespace program
                 try
                 {
                     SqlConnection conn = new SqlConnection(ZrobTestConnString());
-                    string sql = richTextBox1.Text;
+                    string sql = textZamowieniaAktualizuj.Text;
                     SqlCommand cmd = new SqlCommand(sql, conn);
                     conn.Open();
                     cmd.CommandTimeout = 100000;
@@ -294,11 +294,11 @@ namespace program
             string operatordokumenty = "";
             if (Properties.Settings.Default.dokumentyOperatora == true)
             {
-                operatordokumenty = " and a.dok_personelid = " + comboBox1.SelectedValue + " ";
+                operatordokumenty = " and a.dok_personelid = " + cbOperator.SelectedValue + " ";
             }
 
-            DateTime data = DateTime.Now.AddDays((double)(numericUpDown1.Value - 1) * -1);
-            label5.Text = "Zakres od: " + data.Date.ToShortDateString();
+            DateTime data = DateTime.Now.AddDays((double)(nrDni.Value - 1) * -1);
+            lbZakres.Text = "Zakres od: " + data.Date.ToShortDateString();
 
             if (textSzukaj.Text != "")
             {
@@ -317,13 +317,13 @@ namespace program
                 string sql ="";
                 if (lista == "PA")
                 {
-                    sql = "SELECT  a.dok_id,  case when a.dok_Status=0 then '-' when a.dok_Status=3 then '--' else '+' end as ST, a.dok_DataWyst as [Data wystawienia], a.dok_NrPelny [Nr Dokumentu],adrh_nazwa as [Nazwa],dok_dodoknrpelny as [Do dokumentu], a.dok_WartNetto [Netto], a.dok_KwWartosc [Brutto], a.dok_Uwagi [Uwagi], a.dok_Odebral [Odebrał],a.dok_Wystawil [Wystawił]  FROM dok__Dokument a left join adr_historia on adrh_id=dok_OdbiorcaAdreshId where a.dok_typ in (2,21,16,11)  and a.dok_Podtyp+a.dok_Typ not in (4,12)  " + tylkoZamowienia + "  and a.dok_Status<>8  and a.dok_DataWyst >= '" + data.Date.ToShortDateString().Replace("-", "") + "' and dok_magid = " + comboBox2.SelectedValue + "" + nrDok + "" + operatordokumenty + " order by a.dok_id desc, a.dok_DataWyst desc, a.dok_nr desc";
+                    sql = "SELECT  a.dok_id,  case when a.dok_Status=0 then '-' when a.dok_Status=3 then '--' else '+' end as ST, a.dok_DataWyst as [Data wystawienia], a.dok_NrPelny [Nr Dokumentu],adrh_nazwa as [Nazwa],dok_dodoknrpelny as [Do dokumentu], a.dok_WartNetto [Netto], a.dok_KwWartosc [Brutto], a.dok_Uwagi [Uwagi], a.dok_Odebral [Odebrał],a.dok_Wystawil [Wystawił]  FROM dok__Dokument a left join adr_historia on adrh_id=dok_OdbiorcaAdreshId where a.dok_typ in (2,21,16,11)  and a.dok_Podtyp+a.dok_Typ not in (4,12)  " + tylkoZamowienia + "  and a.dok_Status<>8  and a.dok_DataWyst >= '" + data.Date.ToShortDateString().Replace("-", "") + "' and dok_magid = " + cbMagazyn.SelectedValue + "" + nrDok + "" + operatordokumenty + " order by a.dok_id desc, a.dok_DataWyst desc, a.dok_nr desc";
                 }
 
 
                if (lista == "FS")
                 {
-                   sql = "SELECT  a.dok_id,  '' as ST, a.dok_DataWyst as [Data wystawienia], a.dok_NrPelny [Nr Dokumentu],'' as [ ],'' as [Do dokumentu], a.dok_WartNetto [Netto], a.dok_wartbrutto [Brutto], a.dok_Uwagi [Uwagi], a.dok_Odebral [Odebrał] FROM dok__Dokument a left join adr_historia on adrh_id=dok_OdbiorcaAdreshId where a.dok_typ=2  and a.dok_DataWyst >= '" + DateTime.Today.AddDays((double)numericUpDown1.Value * -1).ToShortDateString() + "' and dok_magid = " + comboBox2.SelectedValue + "" + nrDok + " order by a.dok_nr desc";
+                   sql = "SELECT  a.dok_id,  '' as ST, a.dok_DataWyst as [Data wystawienia], a.dok_NrPelny [Nr Dokumentu],'' as [ ],'' as [Do dokumentu], a.dok_WartNetto [Netto], a.dok_wartbrutto [Brutto], a.dok_Uwagi [Uwagi], a.dok_Odebral [Odebrał] FROM dok__Dokument a left join adr_historia on adrh_id=dok_OdbiorcaAdreshId where a.dok_typ=2  and a.dok_DataWyst >= '" + DateTime.Today.AddDays((double)nrDni.Value * -1).ToShortDateString() + "' and dok_magid = " + cbMagazyn.SelectedValue + "" + nrDok + " order by a.dok_nr desc";
                 }
 
                 SqlDataAdapter da_dok = new SqlDataAdapter(sql, conn);
@@ -413,16 +413,16 @@ namespace program
 
 
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btOtworz_Click(object sender, EventArgs e)
         {
-            button3.Visible = true;
+            btOknoERP.Visible = true;
             this.Refresh();
             wylacz();
 
-            btZwrot.Enabled = false;
+            btPodglad.Enabled = false;
 
-            button4.Enabled = false;
-            button2.Enabled = false;
+            btDrukuj.Enabled = false;
+            btOtworz.Enabled = false;
 
             try
             {
@@ -432,7 +432,7 @@ namespace program
                 gt.Serwer = txtserver1.Text;
                 gt.Baza = txtbaza.Text;
 
-                if (checkBox1.Checked == true)
+                if (chAutoryzacjaWindows.Checked == true)
                 {
                     gt.Autentykacja = AutentykacjaEnum.gtaAutentykacjaWindows;
                 }
@@ -442,8 +442,8 @@ namespace program
                     gt.UzytkownikHaslo = txtPassword.Text;
                 }
 
-                gt.Operator = comboBox1.Text;
-                gt.OperatorHaslo = (textPrefix.Text.Trim()) + textBox1.Text;
+                gt.Operator = cbOperator.Text;
+                gt.OperatorHaslo = (textPrefix.Text.Trim()) + textHaslo.Text;
                 sgt = (Subiekt)gt.Uruchom(2, 4);
                 sgt.Okno.Widoczne = false;
                 SuDokument Doc = sgt.SuDokumentyManager.WczytajDokument(Convert.ToInt64(dataGridView1.Rows[rekord].Cells[0].Value.ToString()));
@@ -465,7 +465,7 @@ namespace program
             }
             finally
             {
-                button3.Visible = false;
+                btOknoERP.Visible = false;
                 this.Refresh();
             }
         }
@@ -475,19 +475,19 @@ namespace program
             rekord = e.RowIndex;
             if (e.RowIndex > -1 && dataGridView1.Rows[rekord].Cells["Nr dokumentu"].Value.ToString().Contains("PA"))
             {
-                button9.Enabled = true;
+                btFSDetalicznaPA.Enabled = true;
             }
             else
             {
-                button9.Enabled = false;
+                btFSDetalicznaPA.Enabled = false;
             }
 
             if (e.RowIndex > -1 && lista == "PA")
             {
-                button2.Enabled = true;
+                btOtworz.Enabled = true;
                 btEdycja.Enabled = true;
-                btZwrot.Enabled = true;
-                button4.Enabled = true;
+                btPodglad.Enabled = true;
+                btDrukuj.Enabled = true;
                 btPopraw.Enabled = true;
                 if (dataGridView1.Columns[e.ColumnIndex].Name == "ST")
                 {
@@ -496,10 +496,10 @@ namespace program
             }
             else
             {
-                button2.Enabled = false;
-                btZwrot.Enabled = false;
+                btOtworz.Enabled = false;
+                btPodglad.Enabled = false;
                 btEdycja.Enabled = false;
-                button4.Enabled = false;
+                btDrukuj.Enabled = false;
                 btPopraw.Enabled = false;
             }
 
@@ -530,9 +530,9 @@ namespace program
         private void wylacz()
         {
 
-            button2.Enabled = false;
-            btZwrot.Enabled = false;
-            button4.Enabled = false;
+            btOtworz.Enabled = false;
+            btPodglad.Enabled = false;
+            btDrukuj.Enabled = false;
             btEdycja.Enabled = false;
 
             btFAF3.Enabled = false;
@@ -540,22 +540,22 @@ namespace program
 
             btPopraw.Enabled = false;
 
-            button9.Enabled = false;
+            btFSDetalicznaPA.Enabled = false;
 
         }
         private void wlacz()
         {
-            button2.Enabled = true;
-            btZwrot.Enabled = true;
+            btOtworz.Enabled = true;
+            btPodglad.Enabled = true;
             btEdycja.Enabled = true;
-            button4.Enabled = true;
+            btDrukuj.Enabled = true;
 
             btFAF3.Enabled = true;
             btKFS.Enabled = true;
 
             btPopraw.Enabled = true;
 
-            button9.Enabled = true;
+            btFSDetalicznaPA.Enabled = true;
 
         }
         private void kolorowanie()
@@ -584,7 +584,7 @@ namespace program
             }
         }
 
-        private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void listaParagonow_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             textSzukaj.Text = "";
             wylacz();
@@ -607,7 +607,7 @@ namespace program
                 }
                 else
                 {
-                    button1_Click(null,null);
+                    btPodglad_Click(null,null);
                 }
             }
         }
@@ -623,10 +623,10 @@ namespace program
         private void btkontrahent_Click(object sender, EventArgs e)
         {
             wylacz();
-            btZwrot.Enabled = false;
+            btPodglad.Enabled = false;
             btEdycja.Enabled = false;
-            button4.Enabled = false;
-            button2.Enabled = false;
+            btDrukuj.Enabled = false;
+            btOtworz.Enabled = false;
 
             //uruchomienie subiekta
             gt = new GTClass();
@@ -634,7 +634,7 @@ namespace program
             gt.Serwer = txtserver1.Text;
             gt.Baza = txtbaza.Text;
 
-            if (checkBox1.Checked == true)
+            if (chAutoryzacjaWindows.Checked == true)
             {
                 gt.Autentykacja = AutentykacjaEnum.gtaAutentykacjaWindows;
             }
@@ -644,8 +644,8 @@ namespace program
                 gt.UzytkownikHaslo = txtPassword.Text;
             }
 
-            gt.Operator = comboBox1.Text;
-            gt.OperatorHaslo = (textPrefix.Text.Trim()) + textBox1.Text;
+            gt.Operator = cbOperator.Text;
+            gt.OperatorHaslo = (textPrefix.Text.Trim()) + textHaslo.Text;
             try
             {
                 sgt = (Subiekt)gt.Uruchom(2, 4);
@@ -659,16 +659,16 @@ namespace program
                 document.Wyswietl(true);
                 sgt.Zakoncz();
 
-                btZwrot.Enabled = true;
+                btPodglad.Enabled = true;
                 btEdycja.Enabled = true;
-                button4.Enabled = true;
+                btDrukuj.Enabled = true;
                 fill();
             }
             catch (Exception Wyjatek)
             {
                 try { sgt.Zakoncz(); } catch { }
-                button4.Enabled = false;
-                btZwrot.Enabled = false;
+                btDrukuj.Enabled = false;
+                btPodglad.Enabled = false;
                 btEdycja.Enabled = false;
                 MessageBox.Show(Wyjatek.Message);
 
@@ -683,10 +683,10 @@ namespace program
         private void btusunzamowienie_Click(object sender, EventArgs e)
         {
             wylacz();
-            btZwrot.Enabled = false;
+            btPodglad.Enabled = false;
             btEdycja.Enabled = false;
-            button4.Enabled = false;
-            button2.Enabled = false;
+            btDrukuj.Enabled = false;
+            btOtworz.Enabled = false;
 
             try
             {
@@ -696,7 +696,7 @@ namespace program
                 gt.Serwer = txtserver1.Text;
                 gt.Baza = txtbaza.Text;
 
-                if (checkBox1.Checked == true)
+                if (chAutoryzacjaWindows.Checked == true)
                 {
                     gt.Autentykacja = AutentykacjaEnum.gtaAutentykacjaWindows;
                 }
@@ -706,8 +706,8 @@ namespace program
                     gt.UzytkownikHaslo = txtPassword.Text;
                 }
 
-                gt.Operator = comboBox1.Text;
-                gt.OperatorHaslo = (textPrefix.Text.Trim()) + textBox1.Text;
+                gt.Operator = cbOperator.Text;
+                gt.OperatorHaslo = (textPrefix.Text.Trim()) + textHaslo.Text;
                 sgt = (Subiekt)gt.Uruchom(2, 4);
                 sgt.Okno.Widoczne = false;
                 SuDokument Doc = sgt.SuDokumentyManager.WczytajDokument(Convert.ToInt64(dataGridView1.Rows[rekord].Cells[0].Value.ToString()));
@@ -716,8 +716,8 @@ namespace program
 
                 sgt.Zakoncz();
 
-                btZwrot.Enabled = true;
-                button4.Enabled = true;
+                btPodglad.Enabled = true;
+                btDrukuj.Enabled = true;
                 btEdycja.Enabled = true;
                 fill();
             }
@@ -759,7 +759,7 @@ namespace program
 
         }
 
-        private void linkLabel4_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void liUkryjLicencje_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
 
             DialogResult result = MessageBox.Show("Usunąć Zakładkę z tego stanowiska?\r\nAby przywrócić Zakładkę\r\nnaciśnij \"Ctrl+F12\"",
@@ -780,7 +780,7 @@ namespace program
             }
         }
 
-        private void liUstawienia_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void liUkryjUstawienia_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             DialogResult result = MessageBox.Show("Usunąć Zakładkę z tego stanowiska?\r\nAby przywrócić Zakładkę\r\nnaciśnij \"Crtl+F12\"",
                                   "Usuń Zakładkę",

@@ -44,7 +44,7 @@ namespace program
                 OstatniaReszta = oknoParagonu.ResztadoWydania;
             }
 
-            linkLabel2_LinkClicked(null,null);
+            listaParagonow_LinkClicked(null,null);
             textKOD.Select();
 
             // The main list is reloaded by uruchom only when the dialog returns OK. The refresh
@@ -151,7 +151,7 @@ namespace program
             prod.ShowDialog();
         }
 
-        private void linkLabel2_LinkClicked_2(object sender, LinkLabelLinkClickedEventArgs e)
+        private void liTwWszystkie_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             textTowaryR.Text = "";
             towaryR();
@@ -167,7 +167,7 @@ namespace program
                 gt.Produkt = InsERT.ProduktEnum.gtaProduktSubiekt;
                 gt.Serwer = txtserver1.Text;
                 gt.Baza = txtbaza.Text;
-                if (checkBox1.Checked)
+                if (chAutoryzacjaWindows.Checked)
                 {
                     gt.Autentykacja = AutentykacjaEnum.gtaAutentykacjaWindows;
                 }
@@ -176,11 +176,11 @@ namespace program
                     gt.Uzytkownik = txtUser.Text;
                     gt.UzytkownikHaslo = txtPassword.Text;
                 }
-                gt.Operator = comboBox1.Text.Trim();
+                gt.Operator = cbOperator.Text.Trim();
                 // The operator password sent to Sfera is the trimmed prefix field joined to the
                 // untrimmed password field. With prefix "AB" and password "123" the value is
                 // "AB123".
-                gt.OperatorHaslo = textPrefix.Text.ToString().Trim() + textBox1.Text;
+                gt.OperatorHaslo = textPrefix.Text.ToString().Trim() + textHaslo.Text;
 
 
                 // The Sfera session is stored in the sgt field so the catch block can close it
@@ -208,7 +208,7 @@ namespace program
             }
         }
 
-        private void liUsługaPopraw_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void liUslugaPopraw_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             try
             {
@@ -216,7 +216,7 @@ namespace program
                 gt.Produkt = InsERT.ProduktEnum.gtaProduktSubiekt;
                 gt.Serwer = txtserver1.Text;
                 gt.Baza = txtbaza.Text;
-                if (checkBox1.Checked)
+                if (chAutoryzacjaWindows.Checked)
                 {
                     gt.Autentykacja = AutentykacjaEnum.gtaAutentykacjaWindows;
                 }
@@ -225,8 +225,8 @@ namespace program
                     gt.Uzytkownik = txtUser.Text;
                     gt.UzytkownikHaslo = txtPassword.Text;
                 }
-                gt.Operator = comboBox1.Text.Trim();
-                gt.OperatorHaslo = textPrefix.Text.ToString().Trim() + textBox1.Text;
+                gt.Operator = cbOperator.Text.Trim();
+                gt.OperatorHaslo = textPrefix.Text.ToString().Trim() + textHaslo.Text;
 
 
                 sgt = (InsERT.Subiekt)gt.Uruchom(2, 4);
@@ -288,7 +288,7 @@ namespace program
             }
         }
 
-        private void button9_Click(object sender, EventArgs e)
+        private void btFSDetalicznaPA_Click(object sender, EventArgs e)
         {
              if (program.Properties.Settings.Default.FakturyDetaliczneKierownik)
              {
@@ -309,7 +309,7 @@ namespace program
              else{FVDetal_Wypisz(Convert.ToInt64(dataGridView1.Rows[rekord].Cells[0].Value.ToString()));}
     }
 
-        private void button8_Click(object sender, EventArgs e)
+        private void btZwrot_Click(object sender, EventArgs e)
         {
             if (program.Properties.Settings.Default.ZwrotyKierownik)
             {
@@ -319,11 +319,11 @@ namespace program
                 // blokada and blokadaMala are true after the dialog closes.
                 if (!blokada.blokada || !blokada.blokadaMala)
                 {
-                    ZwrotDEtaliczny_Wypisz(0);
+                    ZwrotDetaliczny_Wypisz(0);
                 }
                 else { }
             }
-            else { ZwrotDEtaliczny_Wypisz(0);}
+            else { ZwrotDetaliczny_Wypisz(0);}
         }
 
         private void tabPage6_Click(object sender, EventArgs e)
@@ -331,7 +331,7 @@ namespace program
 
         }
 
-        private void button10_Click(object sender, EventArgs e)
+        private void btFSDetaliczna_Click(object sender, EventArgs e)
         {
             if (program.Properties.Settings.Default.FakturyDetaliczneKierownik)
             {
@@ -349,7 +349,7 @@ namespace program
         }
 
 
-        private void button11_Click(object sender, EventArgs e)
+        private void btZwrotNowy_Click(object sender, EventArgs e)
         {
             if (program.Properties.Settings.Default.ZwrotyKierownik)
             {
@@ -357,16 +357,16 @@ namespace program
                 blokada.ShowDialog();
                 if (!blokada.blokada || !blokada.blokadaMala)
                 {
-                    // This button passes -1 and button8 passes 0, so ZwrotDEtaliczny_Wypisz
+                    // This button passes -1 and btZwrot passes 0, so ZwrotDetaliczny_Wypisz
                     // receives different values for the two kinds of return.
-                    ZwrotDEtaliczny_Wypisz(-1);
+                    ZwrotDetaliczny_Wypisz(-1);
                 }
                 else { }
             }
-            else { ZwrotDEtaliczny_Wypisz(-1); }
+            else { ZwrotDetaliczny_Wypisz(-1); }
         }
 
-        private void linkLabel3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void liUkryjReceptury_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             DialogResult odp = MessageBox.Show("Usunąć Zakładkę z tego stanowiska?\r\nAby przywrócić Zakładkę\r\nnaciśnij \"Crtl+F12\"", "Usuń Zakładkę", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
             if (odp == DialogResult.No)

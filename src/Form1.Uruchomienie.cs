@@ -38,11 +38,11 @@ namespace program
                 if (ini.Read("SerwerSql", "Autoryzacja") == "True")
                 {
 
-                    checkBox1.Checked = true;
+                    chAutoryzacjaWindows.Checked = true;
                 }
                 else
                 {
-                    checkBox1.Checked = false;
+                    chAutoryzacjaWindows.Checked = false;
                 }
                 txtbaza.Text = ini.Read("SerwerSql", "baza");
 
@@ -87,7 +87,7 @@ namespace program
 
                 if (ini.Read("SerwerSql", "dnizamo") != "")
                 {
-                    numericUpDown1.Text = ini.Read("SerwerSql", "dnizamo");
+                    nrDni.Text = ini.Read("SerwerSql", "dnizamo");
                 }
 
                 try
@@ -141,7 +141,7 @@ namespace program
                
                 cbTryb.SelectedValue = Properties.Settings.Default.TrybPracy;
 
-                checkBox2StacjaPaliw.Checked = Properties.Settings.Default.stacja;
+                chStacjaPaliw.Checked = Properties.Settings.Default.stacja;
                 ch95.Checked = Properties.Settings.Default.pb95;
                 ch95A.Checked = Properties.Settings.Default.pb95A;
                 ch98.Checked = Properties.Settings.Default.pb98;
@@ -306,8 +306,8 @@ namespace program
 
 
 
-                comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;//disabled edit
-                comboBox2.DropDownStyle = ComboBoxStyle.DropDownList;//disabled edit
+                cbOperator.DropDownStyle = ComboBoxStyle.DropDownList;//disabled edit
+                cbMagazyn.DropDownStyle = ComboBoxStyle.DropDownList;//disabled edit
 
                 sqlConnect.Close();
 
@@ -339,14 +339,14 @@ namespace program
                 sqlConnect.Close();
 
 
-                comboBox1.DataSource = dt1;
-                comboBox1.DisplayMember = "user1";
-                comboBox1.ValueMember = "wyst";
+                cbOperator.DataSource = dt1;
+                cbOperator.DisplayMember = "user1";
+                cbOperator.ValueMember = "wyst";
 
 
 
                 wczytaj();
-                linkLabel2_LinkClicked(null, null);
+                listaParagonow_LinkClicked(null, null);
 
                 
                     if (demo == "tak")
@@ -419,8 +419,8 @@ namespace program
                     {
                         groupBox1.Text = "Operator: " + Properties.Settings.Default.OperatorGT;
 
-                        comboBox1.SelectedValue = p.comboBox1.SelectedValue;
-                        textBox1.Text = p.textBox1.Text;
+                        cbOperator.SelectedValue = p.cbOperator.SelectedValue;
+                        textHaslo.Text = p.textHaslo.Text;
                         zalogowany = true;
                         Properties.Settings.Default.polacz = ZrobTestConnString();
 
@@ -430,7 +430,7 @@ namespace program
                         {
 
                             Properties.Settings.Default.Kasa_ID = Convert.ToInt32(cbKasa_inny.SelectedValue.ToString());
-                            label31.Text = cbKasa_inny.Text.ToString();
+                            lbKasa.Text = cbKasa_inny.Text.ToString();
 
                             Properties.Settings.Default.MAgazyn_ID = Convert.ToInt32(cbMag_inny.SelectedValue.ToString());
                         }
@@ -451,7 +451,7 @@ namespace program
                             try
                             {
                                 Properties.Settings.Default.Kasa_ID = Convert.ToInt32(dtKasa.Rows[0]["kasa"].ToString());
-                                label31.Text = dtKasa.Rows[0]["nazwa"].ToString();
+                                lbKasa.Text = dtKasa.Rows[0]["nazwa"].ToString();
                             }
                             catch
                             {
@@ -470,9 +470,9 @@ namespace program
 
                         }
 
-                        comboBox2.SelectedValue = Properties.Settings.Default.MAgazyn_ID;
+                        cbMagazyn.SelectedValue = Properties.Settings.Default.MAgazyn_ID;
 
-                        linkLabel2_LinkClicked(null, null);
+                        listaParagonow_LinkClicked(null, null);
 
                         textKOD.Select();
 
@@ -534,8 +534,8 @@ namespace program
             {
                 groupBox1.Text = "Operator: " + Properties.Settings.Default.OperatorGT;
 
-                comboBox1.SelectedValue = p.comboBox1.SelectedValue;
-                textBox1.Text = p.textBox1.Text;
+                cbOperator.SelectedValue = p.cbOperator.SelectedValue;
+                textHaslo.Text = p.textHaslo.Text;
                 zalogowany = true;
                 Properties.Settings.Default.polacz = ZrobTestConnString();
 
@@ -545,7 +545,7 @@ namespace program
                 {
 
                     Properties.Settings.Default.Kasa_ID = Convert.ToInt32(cbKasa_inny.SelectedValue.ToString());
-                    label31.Text = cbKasa_inny.Text.ToString();
+                    lbKasa.Text = cbKasa_inny.Text.ToString();
 
                     Properties.Settings.Default.MAgazyn_ID = Convert.ToInt32(cbMag_inny.SelectedValue.ToString());
                 }
@@ -566,7 +566,7 @@ namespace program
                     try
                     {
                         Properties.Settings.Default.Kasa_ID = Convert.ToInt32(dt1.Rows[0]["kasa"].ToString());
-                        label31.Text = dt1.Rows[0]["nazwa"].ToString();
+                        lbKasa.Text = dt1.Rows[0]["nazwa"].ToString();
                     }
                     catch
                     {
@@ -585,9 +585,9 @@ namespace program
 
                 }
 
-                comboBox2.SelectedValue = Properties.Settings.Default.MAgazyn_ID;
+                cbMagazyn.SelectedValue = Properties.Settings.Default.MAgazyn_ID;
 
-                linkLabel2_LinkClicked(null, null);
+                listaParagonow_LinkClicked(null, null);
 
                 textKOD.Select();
 
@@ -803,7 +803,7 @@ namespace program
 
         }
 
-        private void txtPolacz_Click(object sender, EventArgs e)
+        private void btPolacz_Click(object sender, EventArgs e)
         {
             SqlConnection sqlConnect = new SqlConnection();
             try
@@ -892,7 +892,7 @@ namespace program
         {
 
             
-            if (checkBox1.Checked)
+            if (chAutoryzacjaWindows.Checked)
                 if (txtbaza.Text != "")
                 {
                     return string.Format("Integrated Security=SSPI;Persist Security Info=False;Data Source={0};Initial Catalog={1};Connect Timeout=22", txtserver1.Text, txtbaza.Text);

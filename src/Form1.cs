@@ -59,8 +59,8 @@ namespace program
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.TabPage tabPage2;
-        private System.Windows.Forms.Button buttonZapisz;
-        private System.Windows.Forms.Button txtPolacz;
+        private System.Windows.Forms.Button btZapisz;
+        private System.Windows.Forms.Button btPolacz;
         private System.Windows.Forms.TabPage tabPage3;
         private System.Windows.Forms.Label label14;
         private System.Windows.Forms.Label label13;
@@ -83,23 +83,23 @@ namespace program
         private System.Windows.Forms.Button btZapiszLic;
         public System.Windows.Forms.TextBox licencja;
         private System.Windows.Forms.Label label29;
-        private System.Windows.Forms.Button btZwrot;
+        private System.Windows.Forms.Button btPodglad;
         private System.Windows.Forms.DataGridView dataGridView1;
-        private System.Windows.Forms.ComboBox comboBox1;
-        private System.Windows.Forms.TextBox textBox1;
-        private System.Windows.Forms.LinkLabel linkLabel1;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.ComboBox cbOperator;
+        private System.Windows.Forms.TextBox textHaslo;
+        private System.Windows.Forms.LinkLabel liZaloguj;
+        private System.Windows.Forms.Button btOtworz;
         private System.Windows.Forms.LinkLabel listaParagonow;
         private System.Windows.Forms.TabPage tabPage4;
-        private System.Windows.Forms.LinkLabel liUstawienia;
-        private System.Windows.Forms.LinkLabel linkLabel4;
+        private System.Windows.Forms.LinkLabel liUkryjUstawienia;
+        private System.Windows.Forms.LinkLabel liUkryjLicencje;
         private System.Windows.Forms.CheckBox chUkryj;
-        private System.Windows.Forms.Button button3;
+        private System.Windows.Forms.Button btOknoERP;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.DataGridView dgvtowaryR;
         private System.Windows.Forms.DataGridView dgvTowaryReceptura;
-        private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.NumericUpDown numericUpDown1;
+        private System.Windows.Forms.Label lbZakres;
+        private System.Windows.Forms.NumericUpDown nrDni;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label6;
@@ -110,27 +110,27 @@ namespace program
         private System.Windows.Forms.LinkLabel listaFaktur;
         private System.Windows.Forms.Button btSzukaj;
         private System.Windows.Forms.TextBox textSzukaj;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.Button btParagon;
+        private System.Windows.Forms.Button btDrukuj;
         public System.Windows.Forms.TextBox txtUser;
         public System.Windows.Forms.TextBox txtPassword;
         public System.Windows.Forms.TextBox txtbaza;
         public System.Windows.Forms.TextBox txtserver1;
-        public System.Windows.Forms.CheckBox checkBox1;
+        public System.Windows.Forms.CheckBox chAutoryzacjaWindows;
         public System.Windows.Forms.Label label16;
         public System.Windows.Forms.Label label4;
         public System.Windows.Forms.Label label3;
         public System.Windows.Forms.Label label2;
         public System.Windows.Forms.Label label1;
-        public System.Windows.Forms.ComboBox comboBox2;
-        private System.Windows.Forms.Button button5;
-        private System.Windows.Forms.Button button6;
+        public System.Windows.Forms.ComboBox cbMagazyn;
+        private System.Windows.Forms.Button btMagazyn;
+        private System.Windows.Forms.Button btZalogujPonownie;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.TextBox textKOD;
         private System.Windows.Forms.Button btPopraw;
         private System.Windows.Forms.Button btDodajFV;
         public System.Windows.Forms.ComboBox cbTryb;
-        private System.Windows.Forms.CheckBox checkBox2StacjaPaliw;
+        private System.Windows.Forms.CheckBox chStacjaPaliw;
         public System.Windows.Forms.GroupBox grStacja;
         private System.Windows.Forms.CheckBox chONa;
         private System.Windows.Forms.CheckBox chON;
@@ -153,8 +153,8 @@ namespace program
         public System.Windows.Forms.ComboBox cbKasa_inny;
         private System.Windows.Forms.Label label27;
         public System.Windows.Forms.ComboBox cbMag_inny;
-        private System.Windows.Forms.CheckBox checkBox3;
-        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.CheckBox chInneMagIkasa;
+        private System.Windows.Forms.Label lbKasa;
         private System.Windows.Forms.Label label30;
         public System.Windows.Forms.CheckBox chDokumenty;
         public System.Windows.Forms.Label label15;
@@ -180,13 +180,13 @@ namespace program
         private System.Windows.Forms.LinkLabel liTabelaZapisz;
         private System.Windows.Forms.LinkLabel liTabelaAutomat;
         private System.Windows.Forms.Label lbOstatni;
-        private System.Windows.Forms.Button button7;
+        private System.Windows.Forms.Button btKartyRabatowe;
         public System.Windows.Forms.ComboBox cbCena;
         public System.Windows.Forms.Label label37;
         public System.Windows.Forms.Label label38;
         public System.Windows.Forms.ComboBox cbFiskalna;
         private System.Windows.Forms.Button btKierownik;
-        private System.Windows.Forms.Button brRaporty;
+        private System.Windows.Forms.Button btRaporty;
         private System.Windows.Forms.CheckBox chStanySpeed;
         private System.Windows.Forms.CheckBox chStanySubiekt;
         private System.Windows.Forms.CheckBox chStanySubiektOdlozony;
@@ -203,9 +203,9 @@ namespace program
         private System.Windows.Forms.LinkLabel liSkladnikPopraw;
         private System.Windows.Forms.LinkLabel liSkladnikUsun;
         private System.Windows.Forms.Button btRozlicz;
-        private System.Windows.Forms.LinkLabel linkLabel2;
+        private System.Windows.Forms.LinkLabel liTwWszystkie;
         private System.Windows.Forms.LinkLabel liUslugaDodaj;
-        private System.Windows.Forms.LinkLabel liUsługaPopraw;
+        private System.Windows.Forms.LinkLabel liUslugaPopraw;
         public System.Windows.Forms.CheckBox chKlawiatura;
         private System.Windows.Forms.TextBox txtserwer;
         public System.Windows.Forms.Label label41;
@@ -213,11 +213,11 @@ namespace program
         public System.Windows.Forms.TextBox textHasloKierownikMaly;
         private System.Windows.Forms.NumericUpDown nrKierownikMalyRabat;
         private System.Windows.Forms.GroupBox grDetaliczne;
-        private System.Windows.Forms.Button button8;
-        private System.Windows.Forms.Button button9;
+        private System.Windows.Forms.Button btZwrot;
+        private System.Windows.Forms.Button btFSDetalicznaPA;
         private System.Windows.Forms.GroupBox grZwroty;
-        private System.Windows.Forms.Button button11;
-        private System.Windows.Forms.Button button10;
+        private System.Windows.Forms.Button btZwrotNowy;
+        private System.Windows.Forms.Button btFSDetaliczna;
         private System.Windows.Forms.TabControl tabControl2;
         private System.Windows.Forms.TabPage tabPage5;
         private System.Windows.Forms.TabPage tabPage6;
@@ -231,11 +231,11 @@ namespace program
         private System.Windows.Forms.Label label12;
         public System.Windows.Forms.CheckBox chKontrahenci;
         public System.Windows.Forms.CheckBox chZzamowienia;
-        private System.Windows.Forms.RichTextBox richTextBox1;
+        private System.Windows.Forms.RichTextBox textZamowieniaAktualizuj;
         public System.Windows.Forms.CheckBox chInformatorSrednia;
         public System.Windows.Forms.ComboBox cbCecha;
         public System.Windows.Forms.Label label45;
-        private System.Windows.Forms.LinkLabel linkLabel3;
+        private System.Windows.Forms.LinkLabel liUkryjReceptury;
         public System.Windows.Forms.ComboBox cbTerminal;
         public System.Windows.Forms.Label label46;
         public System.Windows.Forms.Label label48;
@@ -382,9 +382,9 @@ namespace program
             DataTable dt = new DataTable();
             da.Fill(dt);
             conn.Close();
-            comboBox2.DataSource = dt;
-            comboBox2.DisplayMember = "msy";
-            comboBox2.ValueMember = "mid";
+            cbMagazyn.DataSource = dt;
+            cbMagazyn.DisplayMember = "msy";
+            cbMagazyn.ValueMember = "mid";
 
 
             // The second combo gets its own DataTable. Two combos bound to one table would share a
@@ -521,7 +521,7 @@ order by id";
             // in force when the setting is false.
             if (program.Properties.Settings.Default.inneMagIkasa == true)
             {
-                checkBox3.Checked = true;
+                chInneMagIkasa.Checked = true;
             }
 
             // The selection is reset to -1 before the saved warehouse and register ids are

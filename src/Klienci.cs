@@ -107,7 +107,7 @@ namespace program
 
         public System.Windows.Forms.DataGridView dataGridView1;
         private System.Windows.Forms.LinkLabel liInformator;
-        private System.Windows.Forms.LinkLabel liKientPopraw;
+        private System.Windows.Forms.LinkLabel liKlientPopraw;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.LinkLabel liDodajKlient;
         public System.Windows.Forms.TextBox textSzukaj;
@@ -195,7 +195,7 @@ namespace program
             System.Windows.Forms.DataGridViewCellStyle cellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             this.dataGridView1 = new System.Windows.Forms.DataGridView();
             this.liInformator = new System.Windows.Forms.LinkLabel();
-            this.liKientPopraw = new System.Windows.Forms.LinkLabel();
+            this.liKlientPopraw = new System.Windows.Forms.LinkLabel();
             this.label2 = new System.Windows.Forms.Label();
             this.liDodajKlient = new System.Windows.Forms.LinkLabel();
             this.textSzukaj = new System.Windows.Forms.TextBox();
@@ -238,16 +238,16 @@ namespace program
             this.liInformator.Text = "Informator";
             this.liInformator.Visible = false;
             // 
-            // liKientPopraw
+            // liKlientPopraw
             // 
-            this.liKientPopraw.AutoSize = true;
-            this.liKientPopraw.Location = new System.Drawing.Point(103, 9);
-            this.liKientPopraw.Name = "liKientPopraw";
-            this.liKientPopraw.Size = new System.Drawing.Size(78, 13);
-            this.liKientPopraw.TabIndex = 21;
-            this.liKientPopraw.TabStop = true;
-            this.liKientPopraw.Text = "Popraw Klienta";
-            this.liKientPopraw.Visible = false;
+            this.liKlientPopraw.AutoSize = true;
+            this.liKlientPopraw.Location = new System.Drawing.Point(103, 9);
+            this.liKlientPopraw.Name = "liKlientPopraw";
+            this.liKlientPopraw.Size = new System.Drawing.Size(78, 13);
+            this.liKlientPopraw.TabIndex = 21;
+            this.liKlientPopraw.TabStop = true;
+            this.liKlientPopraw.Text = "Popraw Klienta";
+            this.liKlientPopraw.Visible = false;
             // 
             // label2
             // 
@@ -296,7 +296,7 @@ namespace program
             this.ClientSize = new System.Drawing.Size(828, 470);
             this.Controls.Add(this.btSzukaj);
             this.Controls.Add(this.liInformator);
-            this.Controls.Add(this.liKientPopraw);
+            this.Controls.Add(this.liKlientPopraw);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.liDodajKlient);
             this.Controls.Add(this.textSzukaj);

@@ -36,20 +36,20 @@ namespace program
                 adapter.Fill(dt1);
                 sqlConnect.Close();
 
-                comboBox1.DataSource = dt1;
-                comboBox1.DisplayMember = "user1";
-                comboBox1.ValueMember = "wyst";
+                cbOperator.DataSource = dt1;
+                cbOperator.DisplayMember = "user1";
+                cbOperator.ValueMember = "wyst";
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
             }
-            textBox1.Select();
+            textHaslo.Select();
         }
 
         private void btOK_Click(object sender, EventArgs e)
         {
-            string haslo = Properties.Settings.Default.prefix + textBox1.Text;
+            string haslo = Properties.Settings.Default.prefix + textHaslo.Text;
             InsERT.GT gt;
             InsERT.Subiekt sgt;
             try
@@ -67,7 +67,7 @@ namespace program
                     gt.Uzytkownik = Properties.Settings.Default.login;
                     gt.UzytkownikHaslo = Properties.Settings.Default.haslo;
                 }
-                gt.Operator = comboBox1.Text;
+                gt.Operator = cbOperator.Text;
                 gt.OperatorHaslo = haslo;
                 sgt = (InsERT.Subiekt)gt.Uruchom(2, 4);
                 sgt.Okno.Widoczne = false;
@@ -78,8 +78,8 @@ namespace program
                 MessageBox.Show(ex.Message);
                 return;
             }
-            Properties.Settings.Default.OperatorGT = comboBox1.Text;
-            Properties.Settings.Default.OperatorGT_ID = Convert.ToInt32(comboBox1.SelectedValue);
+            Properties.Settings.Default.OperatorGT = cbOperator.Text;
+            Properties.Settings.Default.OperatorGT_ID = Convert.ToInt32(cbOperator.SelectedValue);
             Properties.Settings.Default.HasloGT = haslo;
             logowanie1 = "tak";
             this.Close();
@@ -90,7 +90,7 @@ namespace program
             this.Close();
         }
 
-        private void textBox1_KeyDown(object sender, KeyEventArgs e)
+        private void textHaslo_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyData == Keys.Return)
             {
@@ -100,8 +100,8 @@ namespace program
             }
         }
 
-        public System.Windows.Forms.ComboBox comboBox1;
-        public System.Windows.Forms.TextBox textBox1;
+        public System.Windows.Forms.ComboBox cbOperator;
+        public System.Windows.Forms.TextBox textHaslo;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Button btOK;
@@ -118,8 +118,8 @@ namespace program
 
         private void InitializeComponent()
         {
-            this.comboBox1 = new System.Windows.Forms.ComboBox();
-            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.cbOperator = new System.Windows.Forms.ComboBox();
+            this.textHaslo = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.btOK = new System.Windows.Forms.Button();
@@ -135,14 +135,14 @@ namespace program
             this.label1.TabIndex = 0;
             this.label1.Text = "Operator:";
             // 
-            // comboBox1
+            // cbOperator
             // 
-            this.comboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox1.FormattingEnabled = true;
-            this.comboBox1.Location = new System.Drawing.Point(80, 12);
-            this.comboBox1.Name = "comboBox1";
-            this.comboBox1.Size = new System.Drawing.Size(220, 21);
-            this.comboBox1.TabIndex = 1;
+            this.cbOperator.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbOperator.FormattingEnabled = true;
+            this.cbOperator.Location = new System.Drawing.Point(80, 12);
+            this.cbOperator.Name = "cbOperator";
+            this.cbOperator.Size = new System.Drawing.Size(220, 21);
+            this.cbOperator.TabIndex = 1;
             // 
             // label2
             // 
@@ -153,14 +153,14 @@ namespace program
             this.label2.TabIndex = 2;
             this.label2.Text = "Hasło:";
             // 
-            // textBox1
+            // textHaslo
             // 
-            this.textBox1.Location = new System.Drawing.Point(80, 42);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(220, 20);
-            this.textBox1.TabIndex = 3;
-            this.textBox1.UseSystemPasswordChar = true;
-            this.textBox1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox1_KeyDown);
+            this.textHaslo.Location = new System.Drawing.Point(80, 42);
+            this.textHaslo.Name = "textHaslo";
+            this.textHaslo.Size = new System.Drawing.Size(220, 20);
+            this.textHaslo.TabIndex = 3;
+            this.textHaslo.UseSystemPasswordChar = true;
+            this.textHaslo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textHaslo_KeyDown);
             // 
             // btOK
             // 
@@ -189,9 +189,9 @@ namespace program
             this.ClientSize = new System.Drawing.Size(314, 110);
             this.Controls.Add(this.btAnuluj);
             this.Controls.Add(this.btOK);
-            this.Controls.Add(this.textBox1);
+            this.Controls.Add(this.textHaslo);
             this.Controls.Add(this.label2);
-            this.Controls.Add(this.comboBox1);
+            this.Controls.Add(this.cbOperator);
             this.Controls.Add(this.label1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;

@@ -91,7 +91,7 @@ namespace program.Tests
         {
             Okna.Uruchom(() =>
             {
-                string[] przyciski = { "button9_Click", "button10_Click", "button8_Click", "button11_Click" };
+                string[] przyciski = { "btFSDetalicznaPA_Click", "btFSDetaliczna_Click", "btZwrot_Click", "btZwrotNowy_Click" };
                 string[] okna = { "FSd na podstawie " + Rok("PA 1") + ", do zapłaty 8,50", "FSd (nowy)", "ZW (nowy)", "ZWn (nowy)" };
                 Form1 f = Okna.Start();
                 Klik(G(f), "Nr Dokumentu", Rok("PA 1"), f);
@@ -117,11 +117,11 @@ namespace program.Tests
                 Settings.Default.Haslo_kierownika = "k1";
                 Settings.Default.Haslo_kieronika_maly = "m1";
                 Settings.Default.FakturyDetaliczneKierownik = Settings.Default.ZwrotyKierownik = true;
-                string[] kierownik = { "btPopraw_Click", "button7_Click_1", "btKierownik_Click" };
+                string[] kierownik = { "btPopraw_Click", "btKartyRabatowe_Click", "btKierownik_Click" };
                 Form1 f = Okna.Start();
                 Klik(G(f), "Nr Dokumentu", Rok("PA 1"), f);
                 Okna.Teksty.Clear();
-                foreach (string p in kierownik.Concat(new[] { "button9_Click", "button10_Click", "button8_Click", "button11_Click" }))
+                foreach (string p in kierownik.Concat(new[] { "btFSDetalicznaPA_Click", "btFSDetaliczna_Click", "btZwrot_Click", "btZwrotNowy_Click" }))
                 {
                     Haslo("zle");
                     H(f, p);
@@ -143,7 +143,7 @@ namespace program.Tests
                 H(f, "Form1_KeyDown", new KeyEventArgs(Keys.F5 | Keys.Control));
                 Application.DoEvents();
                 Assert.Empty(Okna.Teksty);
-                ((TextBox)Okna.Pole(f, "textBox1")).Text = "zle";
+                ((TextBox)Okna.Pole(f, "textHaslo")).Text = "zle";
                 H(f, "Form1_KeyDown", new KeyEventArgs(Keys.F5 | Keys.Control));
                 Assert.Equal(new[] { ": Błędne hasło operatora \"Szef Adam\"." }, Okna.Teksty);
             });
@@ -157,11 +157,11 @@ namespace program.Tests
                 Settings.Default.Haslo_kierownika = "k1";
                 Form1 f = Okna.Start();
                 Klik(G(f), "Nr Dokumentu", Rok("PA 1"), f);
-                ((TextBox)Okna.Pole(f, "textBox1")).Text = "zle";
+                ((TextBox)Okna.Pole(f, "textHaslo")).Text = "zle";
                 Haslo("k1");
                 H(f, "Form1_KeyDown", new KeyEventArgs(Keys.F4));
-                H(f, "button10_Click");
-                H(f, "button8_Click");
+                H(f, "btFSDetaliczna_Click");
+                H(f, "btZwrot_Click");
                 Assert.Equal(3, Okna.Teksty.Count(t => t == ": Błędne hasło operatora \"Szef Adam\"."));
             });
         }
@@ -180,7 +180,7 @@ namespace program.Tests
                     wiersze = W(m.dataGridView1).Select(r => r.Cells["Symbol"].Value + " " + Convert.ToDecimal(r.Cells["MAG"].Value) + " " + Convert.ToDecimal(r.Cells["SKLEP2"].Value)).ToList();
                     m.Close();
                 });
-                H(f, "button5_Click");
+                H(f, "btMagazyn_Click");
                 Func<int, decimal> stan = mag => Convert.ToDecimal(Sql(f, "select st_Stan from tw_Stan where st_TowId=3 and st_MagId=@m", "@m", mag));
                 Assert.Equal(new[] { "CHLEB " + stan(1) + " " + stan(2) }, wiersze);
             });
@@ -208,7 +208,7 @@ namespace program.Tests
                     Okna.Klik(k, "btUsun"); zapisz();
                     k.Close();
                 });
-                H(f, "button7_Click_1");
+                H(f, "btKartyRabatowe_Click");
                 Assert.Equal(new object[] { "Jan", "Jan", "Ewa", null }, nazwy);
                 Assert.Contains(Okna.Teksty, t => t.EndsWith(": Karta o tym numerze już istnieje"));
             });
@@ -271,7 +271,7 @@ namespace program.Tests
                         foreach (string b in new[] { "btKP", "btKW" }) { Okna.Klik(r, b); Assert.True(Zakonczona(r)); }
                         r.Close();
                     });
-                    H(f, "brRaporty_Click");
+                    H(f, "btRaporty_Click");
                 }
                 finally { Sql(f, "delete from nz__Finanse where nzf_Data >= @d and nzf_Data < @d2", "@d", d, "@d2", d.AddDays(1)); }
                 Assert.Equal(new[] { "KP 1/2001 Wpłata testu 123,45 0,00", "KW 1/2001 Wypłata testu 0,00 23,40" }, wpisy);
@@ -294,7 +294,7 @@ namespace program.Tests
                 int polaczenia = Okna.Polaczenia();
                 Func<DataGridView, string> sym = g => string.Join(" ", W(g).Select(x => x.Cells["Symbol"].Value));
                 Func<string> skladniki = () => string.Join(";", W(rec).Select(x => x.Cells["Symbol"].Value + " " + Convert.ToDecimal(x.Cells["Ilość"].Value).ToString("0.##")));
-                H(f, "linkLabel2_LinkClicked_2");
+                H(f, "liTwWszystkie_LinkClicked");
                 H(f, "liSkladnikPopraw_LinkClicked");
                 H(f, "liSkladnikUsun_LinkClicked");
                 Assert.Equal("KANAPKA KAWAMLEKO", sym(u));
@@ -313,7 +313,7 @@ namespace program.Tests
                 Okna.Komunikat(DialogResult.Yes);
                 H(f, "liSkladnikUsun_LinkClicked");
                 Assert.DoesNotContain("MLEKO", skladniki());
-                H(f, "liUsługaPopraw_LinkClicked");
+                H(f, "liUslugaPopraw_LinkClicked");
                 H(f, "liUslugaDodaj_LinkClicked");
                 Assert.Equal(new[] { "Towar KAWAMLEKO Kawa z mlekiem", "Usługa (nowa)" }, OknaERP());
                 Assert.Equal(polaczenia, Okna.Polaczenia());

@@ -42,8 +42,8 @@ namespace program.Tests
         {
             Odpowiedz<logowanie>(l =>
             {
-                l.comboBox1.SelectedIndex = l.comboBox1.FindStringExact(op);
-                l.textBox1.Text = haslo;
+                l.cbOperator.SelectedIndex = l.cbOperator.FindStringExact(op);
+                l.textHaslo.Text = haslo;
                 Klik(l, "btOK");
             });
         }

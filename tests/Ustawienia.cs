@@ -57,24 +57,24 @@ namespace program.Tests
             {
                 Form1 f = Okna.Start();
                 f.txtserver1.Text = "127.0.0.1,1";
-                W(f, "txtPolacz_Click");
+                W(f, "btPolacz_Click");
                 Assert.Contains(Okna.Teksty, t => t.StartsWith("Błąd w ustawieniach: Błąd połączenia ..."));
                 f.txtserver1.Text = new INIFile(Ini).Read("SerwerSql", "server1");
-                string[] l = { "comboBox2", "cbMag_inny", "cbKarta", "cbPrzelew", "cbKasa_inny", "cbCena", "cbCecha", "cbFiskalna" };
+                string[] l = { "cbMagazyn", "cbMag_inny", "cbKarta", "cbPrzelew", "cbKasa_inny", "cbCena", "cbCecha", "cbFiskalna" };
                 foreach (string n in l) P<ComboBox>(f, n).DataSource = null;
-                W(f, "txtPolacz_Click");
+                W(f, "btPolacz_Click");
                 Assert.Contains("Połączono: Połączenie do serwera SQL zakończone sukcesem!", Okna.Teksty);
                 string mag = "MAG Magazyn główny|SKLEP2 Sklep nr 2";
                 Assert.Equal(new[] { mag, mag, "Karta płatnicza", "Przelew 14 dni|Termin 7 dni", "KASA1 Kasa główna|KASA2 Kasa sklep nr 2",
                     "Detaliczna|Hurtowa|Specjalna", " (Wszystkie towary)|Kasa szybka|Promocja",
                     string.Format("Drukarka domyślna z SubiektaGT|Drukarka fiskalna/{0}|Terminal płatniczy/{0}", SystemInformation.ComputerName) },
                     l.Select(n => P<ComboBox>(f, n)).Select(c => string.Join("|", c.Items.Cast<object>().Select(c.GetItemText).OrderBy(s => s, StringComparer.Ordinal))));
-                P<NumericUpDown>(f, "numericUpDown1").Value = 12;
+                P<NumericUpDown>(f, "nrDni").Value = 12;
                 P<CheckBox>(f, "chUkryj").Checked = true;
                 f.cbCena.SelectedValue = "tc_cenabrutto2";
                 f.cbFiskalna.SelectedValue = "2";
                 f.cbCecha.SelectedValue = "2";
-                W(f, "buttonZapisz_Click_1");
+                W(f, "btZapisz_Click");
                 string ini = File.ReadAllText(Ini);
                 Assert.Contains("dnizamo=12", ini);
                 Assert.Contains("UH=True", ini);
@@ -90,7 +90,7 @@ namespace program.Tests
             Okna.Uruchom(() =>
             {
                 Form1 f = Okna.Start();
-                foreach (string l in new[] { "liUstawienia", "linkLabel4", "linkLabel3" })
+                foreach (string l in new[] { "liUkryjUstawienia", "liUkryjLicencje", "liUkryjReceptury" })
                 {
                     Okna.Komunikat(DialogResult.Yes);
                     W(f, l + "_LinkClicked");
@@ -176,19 +176,19 @@ namespace program.Tests
                     W(f, "btSzukaj_Click");
                     Assert.Equal(s != "zzz", Nr(f).Contains("FS 1/" + Rok));
                 }
-                W(f, "linkLabel2_LinkClicked");
+                W(f, "listaParagonow_LinkClicked");
                 szukaj.Text = "Kowalski";
                 W(f, "btSzukaj_Click");
                 Assert.All(Wiersze(f), r => Assert.Contains("Kowalski", r.Cells["Nazwa"].Value.ToString()));
                 Jest(Nr(f), "PA 3", "PA 1");
                 szukaj.Text = "";
-                P<NumericUpDown>(f, "numericUpDown1").Value = 3;
+                P<NumericUpDown>(f, "nrDni").Value = 3;
                 W(f, "btSzukaj_Click");
                 Jest(Nr(f), "PA 3", "PA 1");
-                f.comboBox2.SelectedValue = 2;
+                f.cbMagazyn.SelectedValue = 2;
                 Jest(Nr(f), "PA 5", "PA 3");
                 Assert.Equal(2, Settings.Default.MAgazyn_ID);
-                f.comboBox2.SelectedValue = 1;
+                f.cbMagazyn.SelectedValue = 1;
                 P<CheckBox>(f, "chTylkoZamowienia").Checked = true;
                 Assert.All(Nr(f), d => Assert.StartsWith("ZK ", d));
                 Jest(Nr(f), "ZK 1", "");
@@ -205,10 +205,10 @@ namespace program.Tests
                 int id = Convert.ToInt32(Sql("select max(dok_Id)+1 from dok__Dokument"));
                 Sql("insert into dok__Dokument (dok_Id,dok_Typ,dok_Podtyp,dok_Status,dok_MagId,dok_NrPelny,dok_DoDokNrPelny) values (@p0,16,0,0,99,@p1,null), (@p2,21,0,1,99,@p3,@p1)", id, "ZK T" + id, id + 1, "PA T" + id);
                 const string q = "select dok_Status from dok__Dokument where dok_Id=@p0";
-                W(f, "linkLabel2_LinkClicked");
+                W(f, "listaParagonow_LinkClicked");
                 Assert.Equal(0, Convert.ToInt32(Sql(q, id)));
                 Settings.Default.zZamowieniaAktualizuj = true;
-                W(f, "linkLabel2_LinkClicked");
+                W(f, "listaParagonow_LinkClicked");
                 Assert.Equal(2, Convert.ToInt32(Sql(q, id)));
             });
         }
@@ -237,8 +237,8 @@ namespace program.Tests
                 bool otwarte = false;
                 Okna.Odpowiedz<logowanie>(l =>
                 {
-                    l.comboBox1.SelectedIndex = l.comboBox1.FindStringExact("Szef Adam");
-                    l.textBox1.Text = "zle";
+                    l.cbOperator.SelectedIndex = l.cbOperator.FindStringExact("Szef Adam");
+                    l.textHaslo.Text = "zle";
                     Okna.Klik(l, "btOK");
                     otwarte = l.Visible;
                     Okna.Klik(l, "btAnuluj");
