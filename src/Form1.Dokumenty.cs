@@ -5,8 +5,6 @@ namespace program
     using System.Data;
     using System.Data.SqlClient;
     using System.Drawing;
-    using System.Drawing.Printing;
-    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using program.Properties;
 

@@ -242,7 +242,7 @@ namespace program
 
                 zalogowany = true;
             }
-            catch (Exception i)
+            catch (Exception ex)
             {
                 try
                 {
@@ -253,7 +253,7 @@ namespace program
                 cbMagazyn.Enabled = false;
                 zalogowany = false;
                 btPodglad.Enabled = false;
-                MessageBox.Show("Złe hasło lub \r\n" + i.Message);
+                MessageBox.Show("Złe hasło lub \r\n" + ex.Message);
             }
 
             cbOperator.Enabled = false;
@@ -404,9 +404,9 @@ namespace program
                 dgvTowaryReceptura.Columns["Ilość"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
 
             }
-            catch (Exception mmm)
+            catch (Exception ex)
             {
-                MessageBox.Show("Błąd - fillNalDok: " + mmm.Message);
+                MessageBox.Show("Błąd - fillNalDok: " + ex.Message);
             }
 
         }

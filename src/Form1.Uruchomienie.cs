@@ -810,7 +810,7 @@ namespace program
             {
                 sqlConnect.ConnectionString = ZrobTestConnString();
                 sqlConnect.Open();
-                System.Windows.Forms.MessageBox.Show("Połączenie do serwera SQL zakończone sukcesem!", "Połączono"); ;
+                System.Windows.Forms.MessageBox.Show("Połączenie do serwera SQL zakończone sukcesem!", "Połączono");
                 sqlConnect.Close();
                 wczytaj();
 
@@ -882,9 +882,9 @@ namespace program
                     }
                 }
             }
-            catch (SqlException p)
+            catch (SqlException ex)
             {
-                System.Windows.Forms.MessageBox.Show("Błąd połączenia ..." + p.Message, "Błąd w ustawieniach"); ;
+                System.Windows.Forms.MessageBox.Show("Błąd połączenia ..." + ex.Message, "Błąd w ustawieniach");
             }
         }
 

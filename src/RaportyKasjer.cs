@@ -25,8 +25,8 @@ namespace program
         private DateTimePicker dateodZK;
         private Button btWylicz;
         private RichTextBox a00Suma;
-        private TextBox textBox3;
-        private Label label8;
+        private TextBox textBlad;
+        private Label lbRekordow;
         private RichTextBox a00;
         public DataGridView dataGridView2;
         private Button btSzuflada;
@@ -123,7 +123,7 @@ namespace program
                             dap.Fill(dd);
                             cn.Close();
                             dataGridView1.DataSource = dd;
-                            label8.Text = "Rekordów: " + dataGridView1.Rows.Count.ToString();
+                            lbRekordow.Text = "Rekordów: " + dataGridView1.Rows.Count.ToString();
                         }
                     }
                 }
@@ -173,8 +173,8 @@ namespace program
             {
                 // Text is appended, so repeated failures stack up in the box below its fixed
                 // header.
-                textBox3.Text = textBox3.Text + "\r\n\r\n" + sql;
-                textBox3.Visible = true;
+                textBlad.Text = textBlad.Text + "\r\n\r\n" + sql;
+                textBlad.Visible = true;
 
             }
 
@@ -453,8 +453,8 @@ namespace program
             this.dateodZK = new System.Windows.Forms.DateTimePicker();
             this.btWylicz = new System.Windows.Forms.Button();
             this.a00Suma = new System.Windows.Forms.RichTextBox();
-            this.textBox3 = new System.Windows.Forms.TextBox();
-            this.label8 = new System.Windows.Forms.Label();
+            this.textBlad = new System.Windows.Forms.TextBox();
+            this.lbRekordow = new System.Windows.Forms.Label();
             this.a00 = new System.Windows.Forms.RichTextBox();
             this.dataGridView2 = new System.Windows.Forms.DataGridView();
             this.btSzuflada = new System.Windows.Forms.Button();
@@ -551,26 +551,26 @@ namespace program
             this.a00Suma.Text = resources.GetString("a00Suma.Text");
             this.a00Suma.Visible = false;
             // 
-            // textBox3
+            // textBlad
             // 
-            this.textBox3.Location = new System.Drawing.Point(218, 66);
-            this.textBox3.Multiline = true;
-            this.textBox3.Name = "textBox3";
-            this.textBox3.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            this.textBox3.Size = new System.Drawing.Size(579, 254);
-            this.textBox3.TabIndex = 49;
-            this.textBox3.Text = "Bład 287: skopiuj i wyślij na serwis@pomoc.example\r\n--------------------------------------------------------\r\n";
-            this.textBox3.Visible = false;
+            this.textBlad.Location = new System.Drawing.Point(218, 66);
+            this.textBlad.Multiline = true;
+            this.textBlad.Name = "textBlad";
+            this.textBlad.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.textBlad.Size = new System.Drawing.Size(579, 254);
+            this.textBlad.TabIndex = 49;
+            this.textBlad.Text = "Bład 287: skopiuj i wyślij na serwis@pomoc.example\r\n--------------------------------------------------------\r\n";
+            this.textBlad.Visible = false;
             // 
-            // label8
+            // lbRekordow
             // 
-            this.label8.AutoSize = true;
-            this.label8.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label8.Location = new System.Drawing.Point(12, 38);
-            this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(76, 16);
-            this.label8.TabIndex = 50;
-            this.label8.Text = "Rekordów: ";
+            this.lbRekordow.AutoSize = true;
+            this.lbRekordow.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.lbRekordow.Location = new System.Drawing.Point(12, 38);
+            this.lbRekordow.Name = "lbRekordow";
+            this.lbRekordow.Size = new System.Drawing.Size(76, 16);
+            this.lbRekordow.TabIndex = 50;
+            this.lbRekordow.Text = "Rekordów: ";
             // 
             // a00
             // 
@@ -678,9 +678,9 @@ namespace program
             this.Controls.Add(this.a00);
             this.Controls.Add(this.datedoZK);
             this.Controls.Add(this.dateodZK);
-            this.Controls.Add(this.textBox3);
+            this.Controls.Add(this.textBlad);
             this.Controls.Add(this.dataGridView2);
-            this.Controls.Add(this.label8);
+            this.Controls.Add(this.lbRekordow);
             this.Controls.Add(this.btWylicz);
             this.Controls.Add(this.cbZestawienie);
             this.Controls.Add(this.dataGridView1);
