@@ -735,10 +735,14 @@ namespace program
             Process[] processCollection = Process.GetProcesses();
             foreach (Process p in processCollection)
             {
-                if (p.ProcessName == "Klawisze")
+                try
                 {
-                    p.Kill();
+                    if (p.ProcessName == "Klawisze")
+                    {
+                        p.Kill();
+                    }
                 }
+                catch (InvalidOperationException) { }
             }
             if (zalogowany)
             {
